@@ -39,5 +39,7 @@ public class LogManager : MonoBehaviour {
 
     void SaveLogFile(List<string> logList)
     {
+        System.IO.Directory.CreateDirectory(Application.persistentDataPath);
+        System.IO.File.AppendAllLines(System.IO.Path.Combine(Application.persistentDataPath, "game.log"), logList);
     }
 }
