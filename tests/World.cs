@@ -1,0 +1,35 @@
+using System;
+using System.IO;
+using Host;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// A fresh game for each test: a new data folder, then the host's start.
+/// </summary>
+public abstract class World : IDisposable
+{
+    protected readonly string dataDir = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+
+    protected World()
+    {
+        Directory.CreateDirectory(dataDir);
+        Application.persistentDataPath = dataDir;
+        // A fresh process starts in English; the language is a static of the game's.
+        LocalizManager.SwitchLang("en");
+    }
+
+    protected void Start(int seed = 1) { GameHost.Start(dataDir, seed); }
+
+    protected static string Run(string command) { return GameHost.Run(command); }
+
+    protected static T Get<T>(string path) where T : Component { return GameHost.Find(path).GetComponent<T>(); }
+
+    public void Dispose()
+    {
+        Engine.Reset();
+        try { Directory.Delete(dataDir, true); } catch (IOException) { }
+    }
+}
