@@ -17,7 +17,10 @@ namespace Host
         {
             SceneManager.builders.Clear();
             SceneManager.builders["Intro"] = Intro;
-            foreach (string name in new[] { "Present", "LevelSelect", "Loading", "Medieval", "Rome", "Egypt", "Westland", "Amber", "Tutorial" })
+            SceneManager.builders["Present"] = Present;
+            SceneManager.builders["LevelSelect"] = LevelSelect;
+            SceneManager.builders["Loading"] = Loading;
+            foreach (string name in new[] { "Medieval", "Rome", "Egypt", "Westland", "Amber", "Tutorial" })
             {
                 SceneManager.builders[name] = () => { };
             }
@@ -30,7 +33,11 @@ namespace Host
             GameObject root = Obj("GameInstance");
             root.AddComponent<GameInstanceManager>();
             Obj("UtiliteManager", root.transform).AddComponent<UtiliteManager>();
-            Obj("PlayerStateManager", root.transform).AddComponent<PlayerStateManager>();
+            GameObject psmObj = Obj("PlayerStateManager", root.transform);
+            GameObject arrow = UI("TutorialAir", psmObj.transform);
+            arrow.AddComponent<Image>();
+            arrow.SetActive(false);
+            Set(psmObj.AddComponent<PlayerStateManager>(), "tutorialAir", arrow);
             Obj("NetworkManager", root.transform).AddComponent<NetworkManager>();
             Obj("FakeServer", root.transform).AddComponent<FakeServer>();
             Obj("LogManager", root.transform).AddComponent<LogManager>();
@@ -56,6 +63,164 @@ namespace Host
             Set(fade, "fadeImage", img);
             Set(fade, "fadeTime", 0.5f);
             return fade;
+        }
+
+        /// <summary>A panel: an object with a CanvasRenderer, as the menus show and hide them.</summary>
+        static CanvasRenderer Panel(string name, Transform parent, bool active = true)
+        {
+            GameObject go = UI(name, parent);
+            go.AddComponent<Image>();
+            CanvasRenderer cr = go.AddComponent<CanvasRenderer>();
+            go.SetActive(active);
+            return cr;
+        }
+
+        /// <summary>The settings panel; close goes to the LevelSelectManager or the PresentationManager.</summary>
+        static CanvasRenderer Settings(Transform canvas, LevelSelectManager lsm, PresentationManager pm)
+        {
+            CanvasRenderer panel = Panel("SetupPanel", canvas, false);
+            Transform p = panel.transform;
+            SetupManager sm = panel.gameObject.AddComponent<SetupManager>();
+            Set(sm, "lsm", lsm);
+            Set(sm, "closeDelegate", pm);
+            Set(sm, "settingText", Label("Title", p));
+            Button edit = Btn("NameButton", p, sm.OnStartEditName);
+            Set(sm, "editNameButton", edit);
+            Set(sm, "nameButtonText", Label("Text", edit.transform));
+            InputField field = UI("NameField", p).AddComponent<InputField>();
+            field.onEndEdit.AddListener(text => sm.OnNameChange());
+            field.onEndEdit.AddListener(text => sm.OnEndEditName());
+            Set(sm, "nameField", field);
+            Set(sm, "nameFieldText", Label("Text", field.transform));
+            GameObject langs = UI("Languages", p);
+            foreach (string code in new[] { "en", "de", "fr", "sp", "ua", "ru", "ch" })
+            {
+                Btn(code, langs.transform, () => sm.OnChangeLang(code), code);
+            }
+            Slider music = Slide("MusicSlider", p, -80, 0);
+            music.onValueChanged.AddListener(v => sm.OnMusicChange());
+            Set(sm, "musicSlider", music);
+            Slider sfx = Slide("SfxSlider", p, -80, 0);
+            sfx.onValueChanged.AddListener(v => sm.OnSoundFxChange());
+            Set(sm, "soundFxSlider", sfx);
+            Button close = Btn("CloseButton", p, sm.CloseScreenSettings);
+            Set(sm, "closeButtonText", Label("Text", close.transform));
+            return panel;
+        }
+
+        static void Present()
+        {
+            GameObject canvas = UI("PresentCanvas", null);
+            canvas.AddComponent<Canvas>();
+            PresentationManager pm = canvas.AddComponent<PresentationManager>();
+            Label("Story", canvas.transform, "Somewhere under these fields lies a treasure.");
+            Btn("SetupButton", canvas.transform, pm.OnSetupShow, "Settings");
+            Btn("NextButton", canvas.transform, pm.OnGoTutorial, "Next");
+            Set(pm, "mPanelSetup", Settings(canvas.transform, null, pm));
+            Set(pm, "fadeManager", Fade(canvas.transform));
+            Set(pm, "panelBlock", Panel("PanelBlock", canvas.transform));
+        }
+
+        static readonly MAP_T[] mapOrder = { MAP_T.kMEDIEVAL, MAP_T.kROME, MAP_T.kEGYPT, MAP_T.kWESTLAND, MAP_T.kAMBER };
+
+        static void LevelSelect()
+        {
+            GameObject canvas = UI("LevelSelectCanvas", null);
+            canvas.AddComponent<Canvas>();
+            Transform c = canvas.transform;
+            LevelSelectManager lsm = canvas.AddComponent<LevelSelectManager>();
+
+            Set(lsm, "mPlayerNameText", Label("PlayerName", c));
+            GameObject info = UI("MapInfo", c);
+            Set(lsm, "mapNameText", Label("Name", info.transform));
+            Set(lsm, "mapDescriptorText", Label("Description", info.transform));
+            Button play = Btn("PlayButton", c, lsm.OnPlay, "Play");
+            Set(lsm, "playButton", play);
+            Button price = Btn("PriceButton", c, null);
+            Set(lsm, "priceButton", price);
+            Set(lsm, "mapPriceText", Label("Text", price.transform));
+            Set(lsm, "unlockButton", Btn("UnlockButton", c, lsm.OnUnlock, "Unlock"));
+
+            RectTransform center = (RectTransform)UI("Center", c).transform;
+            Set(lsm, "center", center);
+            Set(lsm, "mScroll", UI("Scrollbar", c).AddComponent<Scrollbar>());
+            GameObject carousel = UI("Carousel", c);
+            Set(lsm, "panel", carousel.transform);
+            GameHost.dragHandlers[carousel] = (lsm.StartDrag, lsm.StopDrag);
+            List<Image> buttons = new List<Image>();
+            List<LevelScrollItem> items = new List<LevelScrollItem>();
+            for (int i = 0; i < mapOrder.Length; i++)
+            {
+                GameObject b = UI(mapOrder[i].ToString().Substring(1).ToLowerInvariant(), carousel.transform);
+                ((RectTransform)b.transform).anchoredPosition = new Vector2(700 * i, 0);
+                buttons.Add(b.AddComponent<Image>());
+                LevelScrollItem item = b.AddComponent<LevelScrollItem>();
+                Set(item, "mapType", mapOrder[i]);
+                Set(item, "levelImage", Img("Icon", b.transform));
+                for (int u = 1; u <= 2; u++)
+                {
+                    Image slot = Img("Unique" + u, b.transform);
+                    Set(item, "unicImage" + u, slot);
+                    Set(item, "unicBack" + u + "Visual", Img("Back", slot.transform));
+                    Set(item, "unicImage" + u + "Visual", Img("Item", slot.transform));
+                }
+                Set(item, "fadeLevel", Panel("Locked", b.transform));
+                items.Add(item);
+            }
+            Set(lsm, "bttn", buttons.ToArray());
+            Set(lsm, "levelVisualItems", items.ToArray());
+
+            Btn("SetupButton", c, lsm.OnSetupShow, "Settings");
+            Set(lsm, "mPanelSetup", Settings(c, lsm, null));
+
+            Btn("ShopButton", c, lsm.OnShopShow, "Shop");
+            CanvasRenderer shop = Panel("ShopPanel", c, false);
+            Btn("CloseButton", shop.transform, lsm.OnShopHide, "Close");
+            Set(lsm, "mPanelShop", shop);
+
+            Btn("CharacterButton", c, lsm.OnCharacterShow, "Character");
+            CanvasRenderer player = Panel("CharacterPanel", c, false);
+            Btn("CloseButton", player.transform, lsm.OnCharacterHide, "Close");
+            Set(lsm, "mPanelPlayer", player);
+
+            Btn("PrizeButton", c, lsm.OnLiderboardShow, "Prizes");
+            CanvasRenderer prize = Panel("PrizePanel", c, false);
+            Btn("CloseButton", prize.transform, lsm.OnLiderboardHide, "Close");
+            GameObject entry = UI("Prize", prize.transform);
+            buttonPrize bp = entry.AddComponent<buttonPrize>();
+            bp.rt = (RectTransform)entry.transform;
+            bp.nameLabel = Label("Name", entry.transform);
+            bp.memoLabel = Label("Memo", entry.transform);
+            bp.iconImage = Img("Icon", entry.transform);
+            bp.countText = Label("Count", entry.transform);
+            Set(lsm, "mPanelPrize", prize);
+
+            GameObject banner = UI("PurchaseBanner", c);
+            PurchaseBaner pb = banner.AddComponent<PurchaseBaner>();
+            pb.nameLabel = Label("Name", banner.transform);
+            pb.iconImage = Img("Icon", banner.transform);
+            Set(pb, "anim", banner.AddComponent<Animation>());
+            Set(lsm, "baner", pb);
+
+            Set(lsm, "fadeManager", Fade(c));
+            Set(lsm, "panelBlock", Panel("PanelBlock", c));
+        }
+
+        static void Loading()
+        {
+            GameObject canvas = UI("LoadingCanvas", null);
+            canvas.AddComponent<Canvas>();
+            Transform c = canvas.transform;
+            GameObject image = UI("LoadingImage", c);
+            image.SetActive(false);
+            LevelLoadingManager llm = canvas.AddComponent<LevelLoadingManager>();
+            llm.loadingImage = image;
+            llm.loadingBar = Slide("Bar", image.transform, 0, 1);
+            llm.hintText = Label("Hint", image.transform);
+
+            LoadLevelAsyncManager async = canvas.AddComponent<LoadLevelAsyncManager>();
+            async.loadingImage = image;
+            async.loadingBar = llm.loadingBar;
         }
 
         static void Intro()
