@@ -23,6 +23,22 @@ public abstract class World : IDisposable
 
     protected void Start(int seed = 1) { GameHost.Start(dataDir, seed); }
 
+    /// <summary>Starts the game and goes straight to a scene, as a later visit would.</summary>
+    protected void StartIn(string scene, int seed = 1)
+    {
+        Start(seed);
+        UnityEngine.SceneManagement.SceneManager.Load(scene);
+        GameHost.Frames(2);
+    }
+
+    /// <summary>Writes a saved character, as an earlier run of the game would have left it.</summary>
+    protected static void Save(SaveChar cd)
+    {
+        PlayerPrefs.SetString("save", JsonUtility.ToJson(new SaveData(cd)));
+    }
+
+    protected static PlayerStateManager Psm { get { return GameInstanceManager.giInstance.GetPlayerStateManager(); } }
+
     protected static string Run(string command) { return GameHost.Run(command); }
 
     protected static T Get<T>(string path) where T : Component { return GameHost.Find(path).GetComponent<T>(); }
