@@ -20,6 +20,9 @@ namespace Host
         /// <summary>Drag handlers of scroll panels, by the panel's object (begin, end), as the scene's event triggers wire them.</summary>
         public static Dictionary<GameObject, (Action begin, Action end)> dragHandlers = new Dictionary<GameObject, (Action, Action)>();
 
+        /// <summary>Frames run after each input, so what it starts (a panel's Start, a scene load) has shown.</summary>
+        const int Settle = 3;
+
         public static void Start(string dataDir, int? seed)
         {
             Engine.Reset();
@@ -42,21 +45,33 @@ namespace Host
             Frames((int)Math.Ceiling(seconds / Engine.FrameTime - 1e-4));
         }
 
+        /// <summary>
+        /// The active object at a path of names from a root; "name#N" is the N-th (from 1) of
+        /// siblings sharing a name, as show prints them.
+        /// </summary>
         public static GameObject Find(string path)
         {
-            string[] parts = path.Trim('/').Split('/');
-            foreach (GameObject root in Engine.Roots)
+            IEnumerable<Transform> level = Engine.Roots.Select(g => g.transform);
+            Transform found = null;
+            foreach (string part in path.Trim('/').Split('/'))
             {
-                if (root.name != parts[0] || !root.activeInHierarchy) continue;
-                Transform t = parts.Length == 1 ? root.transform : root.transform.Find(string.Join("/", parts.Skip(1)));
-                if (t != null) return t.gameObject;
+                string name = part;
+                int nth = 1, hash = part.LastIndexOf('#');
+                if (hash > 0 && int.TryParse(part.Substring(hash + 1), out nth)) name = part.Substring(0, hash);
+                else nth = 1;
+                found = level.Where(t => t.name == name && t.gameObject.activeInHierarchy).Skip(nth - 1).FirstOrDefault();
+                if (found == null) return null;
+                level = found.Cast<Transform>();
             }
-            return null;
+            return found == null ? null : found.gameObject;
         }
 
         static string PathOf(Transform t)
         {
-            return t.parent == null ? "/" + t.name : PathOf(t.parent) + "/" + t.name;
+            IEnumerable<Transform> siblings = t.parent == null ? Engine.Roots.Select(g => g.transform) : t.parent.Cast<Transform>();
+            List<Transform> same = siblings.Where(s => s.name == t.name && s.gameObject.activeInHierarchy).ToList();
+            string name = same.Count > 1 ? t.name + "#" + (same.IndexOf(t) + 1) : t.name;
+            return (t.parent == null ? "" : PathOf(t.parent)) + "/" + name;
         }
 
         /// <summary>One line an active object: its path and what a player would read on it.</summary>
@@ -78,6 +93,7 @@ namespace Host
             List<string> parts = new List<string> { PathOf(go.transform) };
             foreach (Component c in go.GetComponents<Component>())
             {
+                if (c is Graphic g && !g.enabled) continue;
                 if (c is Text t) parts.Add("text=\"" + t.text + "\"");
                 else if (c is Button b) parts.Add(b.interactable && b.enabled ? "[button]" : "[button, not interactable]");
                 else if (c is Image i && i.fillAmount < 1f) parts.Add("fill=" + i.fillAmount.ToString("0.00", CultureInfo.InvariantCulture));
@@ -86,7 +102,8 @@ namespace Host
                 else if (c is TextMesh m) parts.Add("text=\"" + m.text + "\"");
             }
             if (!(go.transform is RectTransform)) parts.Add("pos=" + go.transform.position);
-            sb.AppendLine(string.Join(" ", parts));
+            bool blank = parts.Count == 1 && go.GetComponents<Graphic>().Length > 0 && go.GetComponents<Graphic>().All(g => !g.enabled);
+            if (!blank) sb.AppendLine(string.Join(" ", parts));
             foreach (Transform child in go.transform) ShowTree(child.gameObject, sb);
         }
 
@@ -111,16 +128,16 @@ namespace Host
                 case "axis":
                     Input.SetAxis("Horizontal", num(1));
                     Input.SetAxis("Vertical", num(2));
-                    Frames(1);
+                    Frames(Settle);
                     return "axis " + arg(1) + " " + arg(2);
                 case "hold":
                 case "release":
                     Input.SetButton(arg(1), words[0] == "hold");
-                    Frames(1);
+                    Frames(Settle);
                     return words[0] + " " + arg(1);
                 case "key":
                     Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), arg(1), true));
-                    Frames(1);
+                    Frames(Settle);
                     return "key " + arg(1);
                 case "click":
                     return Click(arg(1));
@@ -154,7 +171,7 @@ namespace Host
             if (b == null) return error + "; nothing happens";
             if (!b.isActiveAndEnabled || !b.interactable) return path + " is not interactable; nothing happens";
             b.onClick.Invoke();
-            Frames(1);
+            Frames(Settle);
             return "clicked " + path;
         }
 
@@ -166,7 +183,7 @@ namespace Host
             if (!f.isActiveAndEnabled || !f.interactable) return path + " is not interactable; nothing happens";
             f.text = text;
             f.onEndEdit.Invoke(text);
-            Frames(1);
+            Frames(Settle);
             return "typed \"" + text + "\" into " + path;
         }
 
@@ -177,7 +194,7 @@ namespace Host
             if (s == null) return error;
             if (!s.isActiveAndEnabled || !s.interactable) return path + " is not interactable; nothing happens";
             s.value = value;
-            Frames(1);
+            Frames(Settle);
             return path + " at " + s.value.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -195,7 +212,7 @@ namespace Host
                 Frames(1);
             }
             h.end();
-            Frames(1);
+            Frames(Settle);
             return "dragged " + path + " by " + dx.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -215,7 +232,7 @@ namespace Host
                     for (int i = 0; i < ps.Length; i++)
                         values[i] = ps[i].ParameterType.IsByRef ? null : Convert(args[next++], ps[i].ParameterType);
                     object result = m.Invoke(c, values);
-                    Frames(1);
+                    Frames(Settle);
                     StringBuilder sb = new StringBuilder();
                     sb.Append(method).Append(" returned ").Append(m.ReturnType == typeof(void) ? "nothing" : Describe(result, ""));
                     for (int i = 0; i < ps.Length; i++)

@@ -51,8 +51,61 @@ namespace Host
             Set(alm, "clipDie", Clip("die", 5));
 
             Obj("SpawnFactory", root.transform).AddComponent<SpawnFactory>();
-            Obj("SimpleObjectPool", root.transform).AddComponent<SimpleObjectPool>();
+            GameObject poolObj = Obj("SimpleObjectPool", root.transform);
+            SimpleObjectPool pool = poolObj.AddComponent<SimpleObjectPool>();
+            pool.prefabShopGroup = ShopGroupPrefab(poolObj.transform);
+            pool.prefabShopItem = ShopItemPrefab(poolObj.transform);
             Engine.EndLoad();
+        }
+
+        /// <summary>An inactive prefab kept under parent, with a Button and its label.</summary>
+        static GameObject Prefab(string name, Transform parent, out Button button)
+        {
+            GameObject go = UI(name, parent);
+            go.SetActive(false);
+            button = go.AddComponent<Button>();
+            return go;
+        }
+
+        static GameObject ShopGroupPrefab(Transform parent)
+        {
+            Button b;
+            GameObject go = Prefab("ShopGroup", parent, out b);
+            buttonShopGroup g = go.AddComponent<buttonShopGroup>();
+            g.buttonComponent = b;
+            g.iconImage = Img("Icon", go.transform);
+            g.nameLabel = Label("Name", go.transform);
+            return go;
+        }
+
+        static PanelItemStats Stats(Transform parent)
+        {
+            GameObject go = UI("Stats", parent);
+            PanelItemStats stats = go.AddComponent<PanelItemStats>();
+            List<Image> icons = new List<Image>();
+            List<Text> values = new List<Text>();
+            for (int i = 0; i < 8; i++)
+            {
+                icons.Add(Img("Icon" + i, go.transform));
+                values.Add(Label("Value" + i, go.transform));
+            }
+            Set(stats, "statIcons", icons);
+            Set(stats, "statValues", values);
+            return stats;
+        }
+
+        static GameObject ShopItemPrefab(Transform parent)
+        {
+            Button b;
+            GameObject go = Prefab("ShopItem", parent, out b);
+            buttonShopItem item = go.AddComponent<buttonShopItem>();
+            item.buttonComponent = b;
+            item.iconImage = Img("Icon", go.transform);
+            item.nameLabel = Label("Name", go.transform);
+            item.memoLabel = Label("Memo", go.transform);
+            item.priceText = Label("Price", go.transform);
+            Set(item, "panelStats", Stats(go.transform));
+            return go;
         }
 
         static VHCameraFade Fade(Transform canvas)
@@ -175,7 +228,14 @@ namespace Host
 
             Btn("ShopButton", c, lsm.OnShopShow, "Shop");
             CanvasRenderer shop = Panel("ShopPanel", c, false);
-            Btn("CloseButton", shop.transform, lsm.OnShopHide, "Close");
+            shopManager sm = shop.gameObject.AddComponent<shopManager>();
+            sm.userCoins = Label("Coins", shop.transform);
+            sm.contentPanelGroups = UI("Groups", shop.transform).transform;
+            sm.contentPanelItems = UI("Items", shop.transform).transform;
+            sm.btnBuy = Btn("BuyButton", shop.transform, sm.OnBuy);
+            Set(sm, "btnBuyText", Label("Text", sm.btnBuy.transform));
+            Button closeShop = Btn("CloseButton", shop.transform, lsm.OnShopHide);
+            Set(sm, "closeButtonText", Label("Text", closeShop.transform));
             Set(lsm, "mPanelShop", shop);
 
             Btn("CharacterButton", c, lsm.OnCharacterShow, "Character");

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.Purchasing;
 
 /// <summary>
 /// The player's state and save. The character (SaveData) is loaded from PlayerPrefs when the
@@ -69,6 +70,53 @@ public class PlayerStateManager : MonoBehaviour
     void SaveData()
     {
         PlayerPrefs.SetString(kSaveKey, JsonUtility.ToJson(saveData));
+    }
+
+    /// <summary>
+    /// Buys a shop item: an in-game one for coins (nothing changes with too few), a real-money one
+    /// through the store, granted only when the store answers paid.
+    /// </summary>
+    public void OnPurchaseShop(shopPriceModel md)
+    {
+        if (!FabricItems.itemInfoFromKey.ContainsKey(md.iID))
+        {
+            return;
+        }
+        if (md.exPurch)
+        {
+            StoreStandIn.InitiatePurchase(md.iID.ToString(), id => GrantPurchase(md.iID),
+                (id, reason) => Debug.Log("Purchase of " + id + " failed: " + reason));
+            return;
+        }
+        int price = (int)md.sCost;
+        if (saveData.cd.chCoins < price)
+        {
+            return;
+        }
+        saveData.cd.chCoins -= price;
+        GrantPurchase(md.iID);
+    }
+
+    /// <summary>
+    /// A coin pack adds its coins (its EXT_MCOINS value is hundreds of coins); anything else goes
+    /// to the warehouse.
+    /// </summary>
+    void GrantPurchase(ITEM_ID iID)
+    {
+        ItemModel im = FabricItems.itemInfoFromKey[iID];
+        if (im.iExtSkills.Exists(e => e.mType == EXTSKILL_T.EXT_MCOINS))
+        {
+            saveData.cd.chCoins += Mathf.RoundToInt(im.iExtSkills.Find(e => e.mType == EXTSKILL_T.EXT_MCOINS).mVal * 100);
+        }
+        else
+        {
+            saveData.cd.chWarehouse.Add(new SaveInvCell(iID, 1, im.countForDestroy));
+        }
+        SaveData();
+        if (OnPlayerPurchase != null)
+        {
+            OnPlayerPurchase(iID);
+        }
     }
 
     /// <summary>
