@@ -94,15 +94,19 @@ namespace Host
             foreach (Component c in go.GetComponents<Component>())
             {
                 if (c is Graphic g && !g.enabled) continue;
-                if (c is Text t) parts.Add("text=\"" + t.text + "\"");
+                if (c is Text t && t.text.Length > 0) parts.Add("text=\"" + t.text + "\"");
                 else if (c is Button b) parts.Add(b.interactable && b.enabled ? "[button]" : "[button, not interactable]");
-                else if (c is Image i && i.fillAmount < 1f) parts.Add("fill=" + i.fillAmount.ToString("0.00", CultureInfo.InvariantCulture));
+                else if (c is Image i)
+                {
+                    if (i.sprite != null) parts.Add("sprite=" + i.sprite.name);
+                    if (i.fillAmount < 1f) parts.Add("fill=" + i.fillAmount.ToString("0.00", CultureInfo.InvariantCulture));
+                }
                 else if (c is Slider s) parts.Add("slider=" + s.value.ToString("0.##", CultureInfo.InvariantCulture));
                 else if (c is InputField f) parts.Add("input=\"" + f.text + "\"");
                 else if (c is TextMesh m) parts.Add("text=\"" + m.text + "\"");
             }
             if (!(go.transform is RectTransform)) parts.Add("pos=" + go.transform.position);
-            bool blank = parts.Count == 1 && go.GetComponents<Graphic>().Length > 0 && go.GetComponents<Graphic>().All(g => !g.enabled);
+            bool blank = parts.Count == 1 && go.GetComponents<Graphic>().Length > 0 && go.GetComponents<Selectable>().Length == 0;
             if (!blank) sb.AppendLine(string.Join(" ", parts));
             foreach (Transform child in go.transform) ShowTree(child.gameObject, sb);
         }

@@ -55,6 +55,7 @@ namespace Host
             SimpleObjectPool pool = poolObj.AddComponent<SimpleObjectPool>();
             pool.prefabShopGroup = ShopGroupPrefab(poolObj.transform);
             pool.prefabShopItem = ShopItemPrefab(poolObj.transform);
+            pool.prefCellWareh = WarehouseCellPrefab(poolObj.transform);
             Engine.EndLoad();
         }
 
@@ -106,6 +107,115 @@ namespace Host
             item.priceText = Label("Price", go.transform);
             Set(item, "panelStats", Stats(go.transform));
             return go;
+        }
+
+        static buttonWarehouseItem WarehouseCell(GameObject go, Button b)
+        {
+            buttonWarehouseItem cell = go.AddComponent<buttonWarehouseItem>();
+            cell.rt = (RectTransform)go.transform;
+            cell.buttonComponent = b;
+            cell.iconImage = Img("Icon", go.transform);
+            cell.nameLabel = Label("Name", go.transform);
+            cell.memoLabel = Label("Memo", go.transform);
+            cell.countText = Label("Count", go.transform);
+            Set(cell, "panelStats", Stats(go.transform));
+            return cell;
+        }
+
+        static GameObject WarehouseCellPrefab(Transform parent)
+        {
+            Button b;
+            GameObject go = Prefab("WarehouseCell", parent, out b);
+            WarehouseCell(go, b);
+            return go;
+        }
+
+        static void Wear(GameObject go, out Image back, out Image bar)
+        {
+            back = Img("WearBack", go.transform);
+            bar = Img("Wear", go.transform);
+            go.AddComponent<itemDestroyProgress>();
+            Set(go.GetComponent<itemDestroyProgress>(), "progressBackImage", back);
+            Set(go.GetComponent<itemDestroyProgress>(), "progressImage", bar);
+        }
+
+        static buttonInvPers BodySlot(string name, Transform parent)
+        {
+            GameObject go = UI(name, parent);
+            buttonInvPers slot = go.AddComponent<buttonInvPers>();
+            slot.buttonComponent = go.AddComponent<Button>();
+            slot.iconImage = Img("Icon", go.transform);
+            Wear(go, out slot.progressBackImage, out slot.progressImage);
+            return slot;
+        }
+
+        static buttonPoketItem[] Cells(string name, Transform parent, int count)
+        {
+            buttonPoketItem[] cells = new buttonPoketItem[count];
+            for (int i = 0; i < count; i++)
+            {
+                GameObject go = UI(name + i, parent);
+                buttonPoketItem cell = go.AddComponent<buttonPoketItem>();
+                cell.buttonComponent = go.AddComponent<Button>();
+                cell.backImage = go.AddComponent<Image>();
+                cell.iconImage = Img("Icon", go.transform);
+                cell.countText = Label("Count", go.transform);
+                Wear(go, out cell.progressBackImage, out cell.progressImage);
+                cells[i] = cell;
+            }
+            return cells;
+        }
+
+        /// <summary>The character panel: body slots, pocket, open bag, stats, and the warehouse where there is one.</summary>
+        public static CanvasRenderer CharacterPanel(Transform parent, bool warehouse, UnityEngine.Events.UnityAction onClose)
+        {
+            CanvasRenderer panel = Panel("CharacterPanel", parent, false);
+            Transform p = panel.transform;
+            charInvMagager inv = panel.gameObject.AddComponent<charInvMagager>();
+            inv.initWarehouse = warehouse;
+            Set(inv, "userName", Label("UserName", p));
+            Set(inv, "userCoins", Label("Coins", p));
+            Button close = Btn("CloseButton", p, onClose);
+            Set(inv, "mCloseText", Label("Text", close.transform));
+
+            GameObject pers = UI("Body", p);
+            Set(inv, "panelPers", pers.transform);
+            Set(inv, "mPlayerNameText", Label("PlayerName", pers.transform));
+            string[] slots = { "invHeadSpawn", "invNeсkSpawn", "invBodySpawn", "invLegSpawn", "invFootSpawn", "invSearchSpawn", "invWeapSpawn", "invEatSpawn" };
+            string[] names = { "Head", "Neck", "Body", "Legs", "Feet", "Detector", "Weapon", "Use" };
+            for (int i = 0; i < slots.Length; i++) Set(inv, slots[i], BodySlot(names[i], pers.transform));
+            PanelActorStats stats = UI("ActorStats", pers.transform).AddComponent<PanelActorStats>();
+            List<Image> icons = new List<Image>();
+            List<Text> values = new List<Text>();
+            for (int i = 0; i < 12; i++)
+            {
+                icons.Add(Img("Icon" + i, stats.transform));
+                values.Add(Label("Value" + i, stats.transform));
+            }
+            Set(stats, "statIcons", icons);
+            Set(stats, "statValues", values);
+            Set(inv, "infoActorStat", stats);
+
+            GameObject store = UI("Warehouse", p);
+            Set(inv, "panelWarehouse", store.transform);
+            inv.contentPanelWarehouse = UI("Items", store.transform).transform;
+
+            GameObject poket = UI("Pocket", p);
+            poket.AddComponent<GridLayoutGroup>();
+            inv.contentPanelPoket = poket.transform;
+            Set(inv, "btnsPoket", Cells("Cell", poket.transform, 20));
+            GameObject bag = UI("Bag", p);
+            inv.contentPanelBag = bag.transform;
+            Set(inv, "btnsBag", Cells("Cell", bag.transform, 10));
+
+            GameObject selected = UI("Selected", p);
+            Set(inv, "infoSelectedItem", WarehouseCell(selected, selected.AddComponent<Button>()));
+            Set(inv, "ShowPers", Btn("ShowBodyButton", p, inv.OnShowBody, "Body"));
+            Set(inv, "ShowWarehouse", Btn("ShowWarehouseButton", p, inv.OnShowWarehouse, "Warehouse"));
+            Set(inv, "UseItemHeal", Btn("UseButton", p, inv.OnUseInventoryItem, "Use"));
+            Set(inv, "MoveToLeftRigth", Btn("MoveLRButton", p, inv.OnMoveLR, "<>"));
+            Set(inv, "MoveToUpDown", Btn("MoveUDButton", p, inv.OnMoveUD, "^v"));
+            return panel;
         }
 
         static VHCameraFade Fade(Transform canvas)
@@ -239,9 +349,7 @@ namespace Host
             Set(lsm, "mPanelShop", shop);
 
             Btn("CharacterButton", c, lsm.OnCharacterShow, "Character");
-            CanvasRenderer player = Panel("CharacterPanel", c, false);
-            Btn("CloseButton", player.transform, lsm.OnCharacterHide, "Close");
-            Set(lsm, "mPanelPlayer", player);
+            Set(lsm, "mPanelPlayer", CharacterPanel(c, true, lsm.OnCharacterHide));
 
             Btn("PrizeButton", c, lsm.OnLiderboardShow, "Prizes");
             CanvasRenderer prize = Panel("PrizePanel", c, false);

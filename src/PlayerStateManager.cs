@@ -36,6 +36,9 @@ public class PlayerStateManager : MonoBehaviour
     public delegate void PlayerPurchase(ITEM_ID iID);
     public event PlayerPurchase OnPlayerPurchase;
 
+    public delegate void PlayerChangeInventory();
+    public event PlayerChangeInventory OnPlayerChangeInventory;
+
     /// <summary>
     /// The map last chosen in the level select, for the loading screen and the map.
     /// </summary>
@@ -51,6 +54,15 @@ public class PlayerStateManager : MonoBehaviour
     public int PlayerCoins
     {
         get { return saveData.cd.chCoins; }
+    }
+
+    /// <summary>
+    /// The open bag, -1 for none.
+    /// </summary>
+    public int PlayerBagIndex
+    {
+        get { return saveData.cd.chActiveBagIndex; }
+        set { saveData.cd.chActiveBagIndex = value; SaveData(); }
     }
 
     void Awake()
@@ -271,7 +283,7 @@ public class PlayerStateManager : MonoBehaviour
         switch (invType)
         {
             case INVENTORY_T.INV_POKET: return cd.chPoket;
-            case INVENTORY_T.INV_BAG: return (bagIndex >= 0 && bagIndex < cd.chBags.Count) ? cd.chBags[bagIndex].bagCells : null;
+            case INVENTORY_T.INV_BAG: return (bagIndex >= 0 && bagIndex < cd.chBags.Count) ? cd.chBags[bagIndex].bagCells : new List<SaveInvCell>();
             case INVENTORY_T.INV_WAREHOUSE: return cd.chWarehouse;
             case INVENTORY_T.INV_UNIQPARTS: return cd.chUniqParts;
             case INVENTORY_T.INV_BODY_HEAD: return cd.chHead;
@@ -298,6 +310,175 @@ public class PlayerStateManager : MonoBehaviour
         }
         cell.Clone(cells[index]);
         return true;
+    }
+
+    /// <summary>
+    /// How many cells a list may hold: the pocket and body slots their saved sizes, a bag its own,
+    /// the warehouse any number.
+    /// </summary>
+    int GetInventoryMaxCells(INVENTORY_T invType, int bagIndex)
+    {
+        SaveChar cd = saveData.cd;
+        switch (invType)
+        {
+            case INVENTORY_T.INV_POKET: return cd.chMaxLenPoket;
+            case INVENTORY_T.INV_BAG: return GetBagMaxCells(bagIndex);
+            case INVENTORY_T.INV_BODY_HEAD: return cd.chMaxLenHead;
+            case INVENTORY_T.INV_BODY_NECK: return cd.chMaxLenNeck;
+            case INVENTORY_T.INV_BODY_UP: return cd.chMaxLenBody;
+            case INVENTORY_T.INV_BODY_DOWN: return cd.chMaxLenLeg;
+            case INVENTORY_T.INV_BODY_FOOT: return cd.chMaxLenFoot;
+            case INVENTORY_T.INV_BODY_HANDWEAP: return cd.chMaxLenHandW;
+            case INVENTORY_T.INV_BODY_HANDDET: return cd.chMaxLenHandS;
+            case INVENTORY_T.INV_BODY_USE: return cd.chMaxLenHandU;
+        }
+        return int.MaxValue;
+    }
+
+    public int GetBagMaxCells(int bagIndex)
+    {
+        return (bagIndex >= 0 && bagIndex < saveData.cd.chBags.Count) ? saveData.cd.chBags[bagIndex].bagMaxCells : 0;
+    }
+
+    static bool IsBag(ITEM_ID iID)
+    {
+        ItemModel im;
+        return FabricItems.itemInfoFromKey.TryGetValue(iID, out im) && im.iExtSkills.Exists(e => e.mType == EXTSKILL_T.EXT_BSIZE);
+    }
+
+    /// <summary>
+    /// Bags are the bag items in the pocket, in pocket order: the k-th one is chBags[k], made
+    /// with its size (EXT_BSIZE in hundreds of cells) when first needed. -1 for anything else.
+    /// </summary>
+    public int GetBagIndexIfItemTypeIsBag(INVENTORY_T invType, int index)
+    {
+        List<SaveInvCell> poket = saveData.cd.chPoket;
+        if (invType != INVENTORY_T.INV_POKET || index < 0 || index >= poket.Count || !IsBag(poket[index].itemType))
+        {
+            return -1;
+        }
+        List<SaveInvCell> bagItems = poket.FindAll(c => IsBag(c.itemType));
+        int bagIndex = bagItems.IndexOf(poket[index]);
+        while (saveData.cd.chBags.Count <= bagIndex)
+        {
+            ItemModel bag = FabricItems.itemInfoFromKey[bagItems[saveData.cd.chBags.Count].itemType];
+            saveData.cd.chBags.Add(new SaveBag(Mathf.RoundToInt(bag.iExtSkills.Find(e => e.mType == EXTSKILL_T.EXT_BSIZE).mVal * 100)));
+        }
+        return bagIndex;
+    }
+
+    /// <summary>
+    /// The body slot the item in the cell is worn in; false when it is worn nowhere.
+    /// </summary>
+    public bool GetInventoryTypeAsItemIsBody(INVENTORY_T invType, int index, int bagIndex, ref INVENTORY_T invBody)
+    {
+        SaveInvCell cell = new SaveInvCell();
+        ItemModel im;
+        if (!GetInventoryCell(invType, index, bagIndex, ref cell) || !FabricItems.itemInfoFromKey.TryGetValue(cell.itemType, out im)
+            || im.iApplayInvet < INVENTORY_T.INV_BODY_HEAD)
+        {
+            return false;
+        }
+        invBody = im.iApplayInvet;
+        return true;
+    }
+
+    /// <summary>
+    /// Moves a cell to another list, where its item may be kept. It joins stacks of the same item
+    /// up to the stack size, then takes a free cell; a full body slot swaps with the source. A bag
+    /// leaves the pocket only empty. False when nothing moved.
+    /// </summary>
+    public bool OnExchangeInvCell(INVENTORY_T fromType, int fromIndex, INVENTORY_T toType, int toIndex, int fromBag, int toBag)
+    {
+        List<SaveInvCell> from = GetInventoryCells(fromType, fromBag);
+        List<SaveInvCell> to = GetInventoryCells(toType, toBag);
+        ItemModel im;
+        if (from == null || to == null || from == to || fromIndex < 0 || fromIndex >= from.Count
+            || !FabricItems.itemInfoFromKey.TryGetValue(from[fromIndex].itemType, out im) || !im.iInvPosibl.Contains(toType))
+        {
+            return false;
+        }
+        SaveInvCell cell = from[fromIndex];
+        int bagIndex = GetBagIndexIfItemTypeIsBag(fromType, fromIndex);
+        if (bagIndex >= 0 && saveData.cd.chBags[bagIndex].bagCells.Count > 0)
+        {
+            return false;
+        }
+
+        bool moved = false;
+        foreach (SaveInvCell stack in to.FindAll(c => c.itemType == cell.itemType && c.countItems < im.stackSize))
+        {
+            int add = Mathf.Min(im.stackSize - stack.countItems, cell.countItems);
+            stack.countItems += add;
+            cell.countItems -= add;
+            moved = true;
+        }
+        if (cell.countItems > 0 && to.Count < GetInventoryMaxCells(toType, toBag))
+        {
+            to.Add(cell);
+            from.RemoveAt(fromIndex);
+            moved = true;
+        }
+        else if (cell.countItems > 0 && toType >= INVENTORY_T.INV_BODY_HEAD && to.Count > 0)
+        {
+            ItemModel worn;
+            if (!FabricItems.itemInfoFromKey.TryGetValue(to[0].itemType, out worn) || !worn.iInvPosibl.Contains(fromType) || IsBag(to[0].itemType))
+            {
+                return moved;
+            }
+            from[fromIndex] = to[0];
+            to[0] = cell;
+            moved = true;
+        }
+        else if (cell.countItems <= 0)
+        {
+            from.RemoveAt(fromIndex);
+        }
+        if (moved)
+        {
+            if (bagIndex >= 0 && !from.Contains(cell))
+            {
+                saveData.cd.chBags.RemoveAt(bagIndex);
+            }
+            ChangedInventory();
+        }
+        return moved;
+    }
+
+    /// <summary>
+    /// Uses one of a consumable (an item applied in the use slot): its skills go to the player's
+    /// state and the stack shrinks by one. False for anything else.
+    /// </summary>
+    public bool IfCanUseToAplay(INVENTORY_T invType, int index, int bagIndex)
+    {
+        List<SaveInvCell> cells = GetInventoryCells(invType, bagIndex);
+        ItemModel im;
+        if (cells == null || index < 0 || index >= cells.Count || !FabricItems.itemInfoFromKey.TryGetValue(cells[index].itemType, out im)
+            || im.iApplayInvet != INVENTORY_T.INV_BODY_USE)
+        {
+            return false;
+        }
+        actorPlayerState.UpdateSkillFromList(im.iExtSkills);
+        cells[index].countItems -= 1;
+        if (cells[index].countItems <= 0)
+        {
+            cells.RemoveAt(index);
+        }
+        ChangedInventory();
+        return true;
+    }
+
+    /// <summary>
+    /// After any change of the kept items: the equipment's stats, the save, and the listeners.
+    /// </summary>
+    void ChangedInventory()
+    {
+        actorPlayerState.RecalcActorStats(false, true);
+        SaveData();
+        if (OnPlayerChangeInventory != null)
+        {
+            OnPlayerChangeInventory();
+        }
     }
 
     /// <summary>
