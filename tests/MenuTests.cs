@@ -46,7 +46,7 @@ public class MenuTests : World
         int last = -1;
         foreach (string map in order)
         {
-            int at = screen.IndexOf("/Carousel/" + map + "\n");
+            int at = screen.IndexOf("/Carousel/" + map + "/Icon sprite=LevelIcons/");
             Assert.True(at > last, map);
             last = at;
         }
