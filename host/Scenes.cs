@@ -20,10 +20,12 @@ namespace Host
             SceneManager.builders["Present"] = Present;
             SceneManager.builders["LevelSelect"] = LevelSelect;
             SceneManager.builders["Loading"] = Loading;
-            foreach (string name in new[] { "Medieval", "Rome", "Egypt", "Westland", "Amber", "Tutorial" })
-            {
-                SceneManager.builders[name] = () => { };
-            }
+            SceneManager.builders["Medieval"] = () => Maps.Map<GroundManager>(MAP_T.kMEDIEVAL);
+            SceneManager.builders["Rome"] = () => Maps.Map<GroundManager>(MAP_T.kROME);
+            SceneManager.builders["Egypt"] = () => Maps.Map<GroundManager>(MAP_T.kEGYPT);
+            SceneManager.builders["Westland"] = () => Maps.Map<GroundManager>(MAP_T.kWESTLAND);
+            SceneManager.builders["Amber"] = () => Maps.Map<AmberGroundManager>(MAP_T.kAMBER);
+            SceneManager.builders["Tutorial"] = () => { };
         }
 
         /// <summary>The game object that lives through every scene, with its subsystems as children.</summary>
@@ -167,7 +169,7 @@ namespace Host
         }
 
         /// <summary>The character panel: body slots, pocket, open bag, stats, and the warehouse where there is one.</summary>
-        public static CanvasRenderer CharacterPanel(Transform parent, bool warehouse, UnityEngine.Events.UnityAction onClose)
+        public static CanvasRenderer CharacterPanel(Transform parent, bool warehouse, UnityEngine.Events.UnityAction onClose, string closeName = "CloseButton")
         {
             CanvasRenderer panel = Panel("CharacterPanel", parent, false);
             Transform p = panel.transform;
@@ -175,7 +177,7 @@ namespace Host
             inv.initWarehouse = warehouse;
             Set(inv, "userName", Label("UserName", p));
             Set(inv, "userCoins", Label("Coins", p));
-            Button close = Btn("CloseButton", p, onClose);
+            Button close = Btn(closeName, p, onClose);
             Set(inv, "mCloseText", Label("Text", close.transform));
 
             GameObject pers = UI("Body", p);
@@ -218,7 +220,7 @@ namespace Host
             return panel;
         }
 
-        static VHCameraFade Fade(Transform canvas)
+        public static VHCameraFade Fade(Transform canvas)
         {
             Image img = Img("Fade", canvas);
             img.raycastTarget = false;
@@ -229,7 +231,7 @@ namespace Host
         }
 
         /// <summary>A panel: an object with a CanvasRenderer, as the menus show and hide them.</summary>
-        static CanvasRenderer Panel(string name, Transform parent, bool active = true)
+        public static CanvasRenderer Panel(string name, Transform parent, bool active = true)
         {
             GameObject go = UI(name, parent);
             go.AddComponent<Image>();

@@ -64,6 +64,10 @@ public class GroundManager : MonoBehaviour
 		return pickUpCounter;
 	}
 
+	public int PickupCoins() {
+		return pickUpCoins;
+	}
+
 	public void GroundAttack (ref List<AttackData> att) {
 		att = FabricBonus.GetMapEnvAttackForSecond (mapType);
 	}

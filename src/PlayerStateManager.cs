@@ -132,6 +132,66 @@ public class PlayerStateManager : MonoBehaviour
     }
 
     /// <summary>
+    /// Counts a bonus found on a map, for the prize list.
+    /// </summary>
+    public void AddBonusItem(BONUS_ID bID)
+    {
+        SaveBonus sb = saveData.cd.chBonus.Find(b => b.bonusID == bID);
+        if (sb == null)
+        {
+            saveData.cd.chBonus.Add(new SaveBonus(bID, 1));
+        }
+        else
+        {
+            sb.bonusCount += 1;
+        }
+        SaveData();
+    }
+
+    /// <summary>
+    /// Gives the map's total reward (a coin pack) and returns it; S_NONE for a map without one.
+    /// </summary>
+    public ITEM_ID AddBonusTotalPickUp(MAP_T mapType)
+    {
+        ITEM_ID reward;
+        if (!FabricBonus.mapsBonusTotalType.TryGetValue(mapType, out reward))
+        {
+            return ITEM_ID.S_NONE;
+        }
+        GrantPurchase(reward);
+        return reward;
+    }
+
+    /// <summary>
+    /// A unique item found on a map: parts of a collection go with the unique parts, anything
+    /// else to the warehouse.
+    /// </summary>
+    public void AddUniqItem(ITEM_ID iID)
+    {
+        ItemModel im = FabricItems.itemInfoFromKey[iID];
+        List<SaveInvCell> keep = im.iInvPosibl.Contains(INVENTORY_T.INV_UNIQPARTS) ? saveData.cd.chUniqParts : saveData.cd.chWarehouse;
+        keep.Add(new SaveInvCell(iID, 1, im.countForDestroy));
+        SaveData();
+    }
+
+    /// <summary>
+    /// Ends a run on a map: its coins become the player's and its figures add to the map's stats.
+    /// </summary>
+    public void AddMapStats(MAP_T mapType, int time, int coins, int pickups, int trash, int kills, int deads)
+    {
+        SaveMap sm = GetSaveMap(mapType);
+        sm.timeOnMap += time;
+        sm.coinsFound += coins;
+        sm.pickups += pickups;
+        sm.trash += trash;
+        sm.kills += kills;
+        sm.deads += deads;
+        saveData.cd.chCoins += coins;
+        saveData.cd.chInGameTime += time;
+        SaveData();
+    }
+
+    /// <summary>
     /// Shows or hides the tutorial's pointing arrow.
     /// </summary>
     public void OnTutorialAir(bool show)

@@ -241,9 +241,15 @@ namespace UnityEngine
             if (before != gameObject.activeInHierarchy) Engine.ActivationChanged(gameObject, !before);
         }
 
+        /// <summary>A path of child names; a leading '/' starts from a root object.</summary>
         public Transform Find(string path)
         {
             Transform t = this;
+            if (path.StartsWith("/"))
+            {
+                GameObject root = GameObject.Find(path);
+                return root == null ? null : root.transform;
+            }
             foreach (string part in path.Split('/'))
             {
                 t = t.children.FirstOrDefault(c => c.name == part && !c.isDestroyed);

@@ -1,0 +1,253 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityStandardAssets.CrossPlatformInput;
+
+/// <summary>
+/// The player on a map: walks by the joystick, searches with the detector and digs, or fights,
+/// takes the map's environment attack, uses the use-slot item, and ends the level. Drives the HUD
+/// through PlayLevelUIManager.
+/// </summary>
+public class PlayerOnLevelManager : MonoBehaviour
+{
+    public enum CHAR_MODE_T { CHAR_UNK, CHAR_SEARCH, CHAR_BATTLE }
+
+    [SerializeField] private MAP_T mapType;
+    [SerializeField] private PlayLevelUIManager levelUI;
+    [SerializeField] private GroundManager groundManager;
+    [SerializeField] private CharacterItemDetector itemDetector;
+    [SerializeField] private CharacterHandsEqipment handsEquipment;
+    [SerializeField] private ActorMeshManager meshManager;
+    [SerializeField] private CharacterWaveManager waveManager;
+
+    /// <summary>
+    /// ActorState speeds and distances are hundredths of world units (a speed of 0.02 walks 2
+    /// units a second).
+    /// </summary>
+    const float kWorldScale = 100.0f;
+
+    private PlayerStateManager psm;
+    private CHAR_MODE_T mode = CHAR_MODE_T.CHAR_UNK;
+    private UndergroundItem nearItem;
+    private float startTime;
+    private int trash;
+    private bool levelEnded;
+
+    void Awake()
+    {
+        psm = GameInstanceManager.giInstance.GetPlayerStateManager();
+    }
+
+    void Start()
+    {
+        startTime = Time.time;
+        levelUI.SetPlayerMan(this);
+        psm.actorPlayerState.RecalcActorStats(true, true);
+        updateEquipment();
+        SetMode(CHAR_MODE_T.CHAR_SEARCH);
+        updateHud();
+        StartCoroutine(envTick());
+    }
+
+    /// <summary>
+    /// Each second: the map's environment attack and the energy drain.
+    /// </summary>
+    IEnumerator envTick()
+    {
+        while (!levelEnded)
+        {
+            yield return new WaitForSeconds(1.0f);
+            List<AttackData> att = new List<AttackData>();
+            groundManager.GroundAttack(ref att);
+            int decHealth = 0;
+            psm.actorPlayerState.Demage(att, ref decHealth);
+            psm.actorPlayerState.ChangeEnergyTick();
+            updateHud();
+        }
+    }
+
+    void FixedUpdate()
+    {
+        Vector3 dir = new Vector3(CrossPlatformInputManager.GetAxis("Horizontal"), 0.0f, CrossPlatformInputManager.GetAxis("Vertical"));
+        if (dir.magnitude > 1.0f)
+        {
+            dir = dir.normalized;
+        }
+        float speed = mode == CHAR_MODE_T.CHAR_SEARCH ? psm.actorPlayerState.ActorSpeedSerc() : psm.actorPlayerState.ActorSpeedWeap();
+        transform.Translate(dir * speed * kWorldScale * Time.deltaTime);
+    }
+
+    void updateHud()
+    {
+        float health = 0, healthPercent = 0, energy = 0, energyPercent = 0;
+        psm.actorPlayerState.GetActroHealth(ref health, ref healthPercent);
+        psm.actorPlayerState.GetActroEnergy(ref energy, ref energyPercent);
+        levelUI.SetPlayerHealth(healthPercent, health * kWorldScale, energyPercent);
+        levelUI.ShowCoinsAndCount(groundManager.PickupCoins(), groundManager.PickupBonus(), groundManager.TotalBonus());
+    }
+
+    /// <summary>
+    /// The first item of a body slot, S_NONE when it is empty.
+    /// </summary>
+    ITEM_ID wornItem(INVENTORY_T slot)
+    {
+        SaveInvCell cell = new SaveInvCell();
+        return psm.GetInventoryCell(slot, 0, -1, ref cell) ? cell.itemType : ITEM_ID.S_NONE;
+    }
+
+    bool hasDetector()
+    {
+        return wornItem(INVENTORY_T.INV_BODY_HANDDET) != ITEM_ID.S_NONE;
+    }
+
+    /// <summary>
+    /// Shows what is worn and sets the detector's size and the use button from it.
+    /// </summary>
+    void updateEquipment()
+    {
+        ITEM_ID bag = ITEM_ID.S_NONE;
+        SaveInvCell bagCell = psm.GetInventoryCells(INVENTORY_T.INV_POKET, -1).Find(c => c.itemType == ITEM_ID.S_BAG_001 || c.itemType == ITEM_ID.S_BAG_002);
+        if (bagCell != null)
+        {
+            bag = bagCell.itemType;
+        }
+        meshManager.SetCharMesh(wornItem(INVENTORY_T.INV_BODY_HEAD), wornItem(INVENTORY_T.INV_BODY_UP), wornItem(INVENTORY_T.INV_BODY_DOWN),
+            wornItem(INVENTORY_T.INV_BODY_FOOT), wornItem(INVENTORY_T.INV_BODY_HANDDET), wornItem(INVENTORY_T.INV_BODY_HANDWEAP), bag);
+        itemDetector.SetColliderSize(psm.actorPlayerState.GetSearchDistance() * kWorldScale);
+        SaveInvCell useCell = new SaveInvCell(ITEM_ID.S_NONE, 0, 0);
+        psm.GetInventoryCell(INVENTORY_T.INV_BODY_USE, 0, -1, ref useCell);
+        levelUI.SetupButtonUse(useCell);
+    }
+
+    void SetMode(CHAR_MODE_T newMode)
+    {
+        mode = newMode;
+        itemDetector.SetActiveDetector(mode == CHAR_MODE_T.CHAR_SEARCH && hasDetector());
+        if (mode != CHAR_MODE_T.CHAR_SEARCH)
+        {
+            nearItem = null;
+        }
+        handsEquipment.SetPlayerEquipMode(mode);
+        levelUI.SetUIMode(mode, nearItem != null, false);
+        levelUI.SetCanDig(nearItem != null);
+    }
+
+    public void TogglePlayerMode()
+    {
+        SetMode(mode == CHAR_MODE_T.CHAR_SEARCH ? CHAR_MODE_T.CHAR_BATTLE : CHAR_MODE_T.CHAR_SEARCH);
+    }
+
+    /// <summary>
+    /// The item detector's report each physics step: the buried item in range, or null.
+    /// </summary>
+    public void StayItem(UndergroundItem item, Vector2 detectorPos)
+    {
+        if (mode != CHAR_MODE_T.CHAR_SEARCH || item == null)
+        {
+            nearItem = null;
+            levelUI.SetRangeSearchBar(0.0f, 0, false);
+            levelUI.SetCanDig(false);
+            return;
+        }
+        nearItem = item;
+        float range = psm.actorPlayerState.GetSearchDistance() * kWorldScale / 2.0f;
+        float dist = Vector2.Distance(detectorPos, new Vector2(item.transform.position.x, item.transform.position.z));
+        levelUI.SetRangeSearchBar(Mathf.Clamp01(1.0f - dist / range), (int)dist, true);
+        levelUI.SetCanDig(true);
+    }
+
+    /// <summary>
+    /// Digs up the item the detector reports: a bonus is registered with the ground manager (a
+    /// mine through its own list), a unique item goes to the player.
+    /// </summary>
+    public void PickUpItem()
+    {
+        if (mode != CHAR_MODE_T.CHAR_SEARCH || nearItem == null || nearItem.isUp)
+        {
+            return;
+        }
+        UndergroundItem item = nearItem;
+        item.RaiseUp();
+        nearItem = null;
+        waveManager.Setup();
+        BonusItem bonus = item as BonusItem;
+        if (bonus != null)
+        {
+            BONUS_ID bID = BONUS_ID.kNONE;
+            ITEM_ID totalID = ITEM_ID.S_NONE;
+            if (bonus.bonusID == BONUS_ID.B_MINE1)
+            {
+                groundManager.registryPickUpItemForIndex(bonus.itemIndex, ref bID, ref totalID);
+            }
+            else
+            {
+                groundManager.registryFreePickUpItemForIndex(bonus.itemIndex, ref bID, ref totalID);
+            }
+            if (bID == BONUS_ID.B_TRASH)
+            {
+                trash++;
+            }
+            levelUI.SetShowBonus(bID);
+            if (totalID != ITEM_ID.S_NONE)
+            {
+                levelUI.SetShowPickupItem(totalID);
+            }
+        }
+        UniqItem uniq = item as UniqItem;
+        if (uniq != null)
+        {
+            psm.AddUniqItem(uniq.itemID);
+            levelUI.SetShowPickupItem(uniq.itemID);
+        }
+        levelUI.SetRangeSearchBar(0.0f, 0, false);
+        levelUI.SetCanDig(false);
+        updateHud();
+    }
+
+    /// <summary>
+    /// Uses one of the use-slot item.
+    /// </summary>
+    public void UseInventory()
+    {
+        if (psm.IfCanUseToAplay(INVENTORY_T.INV_BODY_USE, 0, -1))
+        {
+            updateEquipment();
+            updateHud();
+        }
+    }
+
+    public void AttackEnemy()
+    {
+    }
+
+    /// <summary>
+    /// The character panel closes; what was changed there is worn from now on.
+    /// </summary>
+    public void OnCloseCharPanel()
+    {
+        levelUI.transform.Find("PanelChar").gameObject.SetActive(false);
+        updateEquipment();
+        SetMode(mode);
+        updateHud();
+    }
+
+    public void OnShowExitWindow()
+    {
+        levelUI.OnShowOut(groundManager.PickupCoins(), groundManager.PickupBonus(), groundManager.TotalBonus());
+    }
+
+    /// <summary>
+    /// Ends the level: the coins and the map's figures are the player's, then the ground manager
+    /// leaves the map.
+    /// </summary>
+    public void OnGameOver()
+    {
+        if (levelEnded)
+        {
+            return;
+        }
+        levelEnded = true;
+        psm.AddMapStats(mapType, (int)(Time.time - startTime), groundManager.PickupCoins(), groundManager.PickupBonus(), trash, 0, 0);
+        groundManager.OnGameOver();
+    }
+}
