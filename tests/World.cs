@@ -31,6 +31,15 @@ public abstract class World : IDisposable
         GameHost.Frames(2);
     }
 
+    /// <summary>Starts the game and goes onto a map, as the level select's play would.</summary>
+    protected void StartMap(string scene, string mapDesc, int seed = 1)
+    {
+        Start(seed);
+        Psm.LastMapDisc = mapDesc;
+        UnityEngine.SceneManagement.SceneManager.Load(scene);
+        GameHost.Frames(3);
+    }
+
     /// <summary>Writes a saved character, as an earlier run of the game would have left it.</summary>
     protected static void Save(SaveChar cd)
     {
