@@ -50,6 +50,7 @@ namespace Host
             PlayerOnLevelManager player = Player(mapType, gm);
             PlayLevelUIManager ui = LevelCanvas(canvas, prefabs, player);
             Set(player, "levelUI", ui);
+            Spawner(prefabs, enemiesOf[mapType]);
 
             foreach (var border in new[] { ("BorderNorth", new Vector3(0, 0, 30), new Vector3(62, 4, 1)), ("BorderSouth", new Vector3(0, 0, -30), new Vector3(62, 4, 1)),
                                            ("BorderEast", new Vector3(30, 0, 0), new Vector3(1, 4, 62)), ("BorderWest", new Vector3(-30, 0, 0), new Vector3(1, 4, 62)) })
@@ -66,6 +67,80 @@ namespace Host
             cam.transform.position = new Vector3(0, 10, -10);
             cam.AddComponent<CameraFollow>().target = player.transform;
             return gm;
+        }
+
+        static readonly Dictionary<MAP_T, ENEMY_T[]> enemiesOf = new Dictionary<MAP_T, ENEMY_T[]>
+        {
+            { MAP_T.kMEDIEVAL, new[] { ENEMY_T.LITE_SKELETON_ME, ENEMY_T.LITE_DJAMSHUT_ME, ENEMY_T.LITE_COWBOY2_ME, ENEMY_T.TAMPLIER } },
+            { MAP_T.kROME, new[] { ENEMY_T.LITE_COWBOY2_RO, ENEMY_T.LITE_MARIO_RO, ENEMY_T.LITE_LUIDJI_RO } },
+            { MAP_T.kEGYPT, new[] { ENEMY_T.MUMMY1, ENEMY_T.MUMMY2, ENEMY_T.SCORP, ENEMY_T.COBRA, ENEMY_T.MUSTAFA } },
+            { MAP_T.kWESTLAND, new[] { ENEMY_T.COWBOY1, ENEMY_T.COWBOY2, ENEMY_T.WOLF_WE, ENEMY_T.SHAMAN } },
+            { MAP_T.kAMBER, new[] { ENEMY_T.WOLF, ENEMY_T.TIGER, ENEMY_T.WILDHUMANOID } },
+            { MAP_T.kTUTORIAL, new[] { ENEMY_T.LITE_SKELETON_ME } },
+        };
+
+        static GameObject Enemy(ENEMY_T type, Transform holder, GameObject damageNumber, GameObject swarm)
+        {
+            GameObject root = Obj("Enemy_" + type, holder);
+            root.tag = "Enemy";
+            root.AddComponent<SphereCollider>().radius = 0.5f;
+            root.AddComponent<UnityEngine.AI.NavMeshAgent>();
+            AudioSource audio = root.AddComponent<AudioSource>();
+            EnemyPersonCharacter body = root.AddComponent<EnemyPersonCharacter>();
+            Set(body, "animator", root.AddComponent<Animator>());
+            attManager att = root.AddComponent<attManager>();
+            EnemyMovement em = root.AddComponent<EnemyMovement>();
+            em.initEnemyType = type;
+            Set(att, "enemy", em);
+            Set(att, "targetForBorn", root);
+            if (type == ENEMY_T.SHAMAN) Set(att, "prefFx", swarm);
+            Set(em, "demagePref", damageNumber);
+            Set(em, "_audioSource", audio);
+            Set(em, "deadClip", Clip("enemyDead", 1));
+            Set(em, "attackClip", Clip("enemyAttack", 0.5f));
+            Set(em, "demageClip", Clip("enemyHurt", 0.5f));
+
+            GameObject agr = Obj("Agr", root.transform);
+            SphereCollider agrCollider = agr.AddComponent<SphereCollider>();
+            agrCollider.isTrigger = true;
+            EnemyAgrManager eam = agr.AddComponent<EnemyAgrManager>();
+            Set(eam, "enemyRoot", em);
+            Set(eam, "spCollider", agrCollider);
+            GameObject aim = Obj("Aim", root.transform);
+            GameObject mark = Obj("TargetMark", aim.transform);
+            mark.SetActive(false);
+            Set(aim.AddComponent<AimTarget>(), "mark", mark);
+            Obj("MapMarker", root.transform).AddComponent<EnemyMapMarker>();
+            return root;
+        }
+
+        /// <summary>The enemy spawner: two sectors of two points each, away from the player's start.</summary>
+        public static SpawnLevelManager Spawner(Transform prefabs, ENEMY_T[] types)
+        {
+            GameObject number = Obj("DamageNumber", prefabs);
+            DemageValueManager dvm = number.AddComponent<DemageValueManager>();
+            Set(dvm, "valueText", number.AddComponent<TextMesh>());
+            Set(dvm, "anim", number.AddComponent<Animation>());
+            GameObject swarm = Obj("Swarm", prefabs);
+            swarm.AddComponent<SwarmFx>();
+
+            GameObject spawner = Obj("Spawner");
+            SpawnLevelManager slm = spawner.AddComponent<SpawnLevelManager>();
+            List<Transform> sectors = new List<Transform>();
+            for (int s = 0; s < 2; s++)
+            {
+                Transform sector = Obj("Sector" + s, spawner.transform).transform;
+                for (int p = 0; p < 2; p++)
+                {
+                    Obj("Point" + p, sector).transform.position = new Vector3(p == 0 ? 15 : -15, 0, s == 0 ? 15 : -15);
+                }
+                sectors.Add(sector);
+            }
+            Set(slm, "sectors", sectors.ToArray());
+            List<GameObject> enemies = new List<GameObject>();
+            foreach (ENEMY_T t in types) enemies.Add(Enemy(t, prefabs, number, swarm));
+            Set(slm, "enemyPrefs", enemies.ToArray());
+            return slm;
         }
 
         static List<GameObject> Meshes(string name, Transform parent, int count, bool skinned)
@@ -97,6 +172,19 @@ namespace Host
             Set(detector, "mDetectorCollider", detCollider);
             Set(detector, "mPlayer", player);
             Set(player, "itemDetector", detector);
+
+            GameObject aim = Obj("Target", root.transform);
+            SphereCollider range = aim.AddComponent<SphereCollider>();
+            range.isTrigger = true;
+            BoxCollider line = aim.AddComponent<BoxCollider>();
+            line.isTrigger = true;
+            CharacterTargetDetector ctd = aim.AddComponent<CharacterTargetDetector>();
+            Set(ctd, "mRangeCollider", range);
+            Set(ctd, "mLineCollider", line);
+            Set(player, "targetDetector", ctd);
+            attManager att = root.AddComponent<attManager>();
+            Set(att, "player", player);
+            Set(player, "attackManager", att);
 
             GameObject hands = Obj("Hands", root.transform);
             CharacterHandsEqipment che = hands.AddComponent<CharacterHandsEqipment>();

@@ -161,7 +161,7 @@ public class EnemyMovement : MonoBehaviour {
         // Stats are copied from the template for initEnemyType, so a type missing from enemyDic
         // throws here in Awake.
         actorState.Clone(FabricEnemy.enemyDic[initEnemyType]);
-        actorState.RecalcActorStats();
+        actorState.RecalcActorStats(true, false);
         agent = GetComponentInChildren<NavMeshAgent>();
         miniMapMarker = GetComponentInChildren<EnemyMapMarker>();
         enemyTargetManager = GetComponentInChildren<AimTarget>();

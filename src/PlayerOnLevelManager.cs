@@ -19,6 +19,8 @@ public class PlayerOnLevelManager : MonoBehaviour
     [SerializeField] private CharacterHandsEqipment handsEquipment;
     [SerializeField] private ActorMeshManager meshManager;
     [SerializeField] private CharacterWaveManager waveManager;
+    [SerializeField] private CharacterTargetDetector targetDetector;
+    [SerializeField] private attManager attackManager;
 
     /// <summary>
     /// ActorState speeds and distances are hundredths of world units (a speed of 0.02 walks 2
@@ -32,6 +34,10 @@ public class PlayerOnLevelManager : MonoBehaviour
     private float startTime;
     private int trash;
     private bool levelEnded;
+    private EnemyMovement target;
+    private float lastAttackTime = -100.0f;
+    private int kills;
+    private bool isDead;
 
     void Awake()
     {
@@ -46,6 +52,7 @@ public class PlayerOnLevelManager : MonoBehaviour
         updateEquipment();
         SetMode(CHAR_MODE_T.CHAR_SEARCH);
         updateHud();
+        GameInstanceManager.giInstance.GetAudioManager().SetDie(false);
         StartCoroutine(envTick());
     }
 
@@ -60,14 +67,22 @@ public class PlayerOnLevelManager : MonoBehaviour
             List<AttackData> att = new List<AttackData>();
             groundManager.GroundAttack(ref att);
             int decHealth = 0;
-            psm.actorPlayerState.Demage(att, ref decHealth);
+            bool dead = psm.actorPlayerState.Demage(att, ref decHealth);
             psm.actorPlayerState.ChangeEnergyTick();
             updateHud();
+            if (dead)
+            {
+                onPlayerDead();
+            }
         }
     }
 
     void FixedUpdate()
     {
+        if (isDead)
+        {
+            return;
+        }
         Vector3 dir = new Vector3(CrossPlatformInputManager.GetAxis("Horizontal"), 0.0f, CrossPlatformInputManager.GetAxis("Vertical"));
         if (dir.magnitude > 1.0f)
         {
@@ -127,8 +142,9 @@ public class PlayerOnLevelManager : MonoBehaviour
         {
             nearItem = null;
         }
+        targetDetector.SetActiveDetector(mode == CHAR_MODE_T.CHAR_BATTLE);
         handsEquipment.SetPlayerEquipMode(mode);
-        levelUI.SetUIMode(mode, nearItem != null, false);
+        levelUI.SetUIMode(mode, nearItem != null, target != null);
         levelUI.SetCanDig(nearItem != null);
     }
 
@@ -216,8 +232,110 @@ public class PlayerOnLevelManager : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// Attacks the marked enemy with the weapon's attacks, once a reload has passed since the last
+    /// attack; the hit lands through attManager as the attack animation's event would.
+    /// </summary>
     public void AttackEnemy()
     {
+        if (mode != CHAR_MODE_T.CHAR_BATTLE || isDead || target == null || target.IsDead()
+            || Time.time - lastAttackTime < psm.actorPlayerState.GetAttackReload())
+        {
+            return;
+        }
+        lastAttackTime = Time.time;
+        attackManager.OnAttackAnim();
+    }
+
+    public void OnAttackHit()
+    {
+        if (target != null && !target.IsDead())
+        {
+            meshManager.ShowWeaponFx();
+            target.OnDemage(psm.actorPlayerState.ActorAttacks(), transform.position);
+        }
+    }
+
+    /// <summary>
+    /// The target detector's choice of enemy, or null when none is in range.
+    /// </summary>
+    public void SetEnemyAsTarget(EnemyMovement enemy)
+    {
+        target = enemy;
+        if (target != null)
+        {
+            levelUI.SetEnemyName(target.EnemyName);
+        }
+        OnUpdateEnemyState(target);
+        levelUI.SetUIMode(mode, nearItem != null, target != null);
+        levelUI.SetCanAttak(target != null);
+    }
+
+    public void OnUpdateEnemyState(EnemyMovement enemy)
+    {
+        if (enemy != target)
+        {
+            return;
+        }
+        float health = 0, healthPercent = 0;
+        if (target != null)
+        {
+            target.GetEnemyHealth(ref health, ref healthPercent);
+        }
+        levelUI.SetEnemyHealth(healthPercent, health * kWorldScale, target != null && !target.IsDead());
+    }
+
+    /// <summary>
+    /// An enemy that has noticed the player: combat music while it does.
+    /// </summary>
+    public void OnAgrFrom(EnemyMovement enemy)
+    {
+        if (!isDead)
+        {
+            GameInstanceManager.giInstance.GetAudioManager().SetAgr(true);
+        }
+    }
+
+    public void OnDeadEventFromEnemy(ENEMY_T enemyType)
+    {
+        kills++;
+    }
+
+    public bool IsDead()
+    {
+        return isDead;
+    }
+
+    /// <summary>
+    /// An enemy's attack reaching the player.
+    /// </summary>
+    public void OnDemage(List<AttackData> att, Vector3 fromPoint, ENEMY_T enemyType)
+    {
+        if (isDead)
+        {
+            return;
+        }
+        int decHealth = 0;
+        bool dead = psm.actorPlayerState.Demage(att, ref decHealth);
+        updateHud();
+        if (dead)
+        {
+            onPlayerDead();
+        }
+    }
+
+    /// <summary>
+    /// Death: the death music, and the level ends.
+    /// </summary>
+    void onPlayerDead()
+    {
+        if (isDead)
+        {
+            return;
+        }
+        isDead = true;
+        GameInstanceManager.giInstance.GetAudioManager().SetDie(true);
+        OnGameOver();
     }
 
     /// <summary>
@@ -247,7 +365,7 @@ public class PlayerOnLevelManager : MonoBehaviour
             return;
         }
         levelEnded = true;
-        psm.AddMapStats(mapType, (int)(Time.time - startTime), groundManager.PickupCoins(), groundManager.PickupBonus(), trash, 0, 0);
+        psm.AddMapStats(mapType, (int)(Time.time - startTime), groundManager.PickupCoins(), groundManager.PickupBonus(), trash, kills, isDead ? 1 : 0);
         groundManager.OnGameOver();
     }
 }
