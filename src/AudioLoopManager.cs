@@ -128,10 +128,10 @@ public class AudioLoopManager : MonoBehaviour
 
     void musicUpdate()
     {
-        // While die is true, calm clips play even during combat.
+        // While die is true, calm clips play even during combat, once the death clip has ended.
         if (die)
         {
-            if (!_AudioSourceBGMusic.isPlaying || _AudioSourceBGMusic.clip != clipsEasy[clipEasyIndex])
+            if (!_AudioSourceBGMusic.isPlaying || (_AudioSourceBGMusic.clip != clipsEasy[clipEasyIndex] && _AudioSourceBGMusic.clip != clipDie))
             {
                 // Integer Range excludes the max. For example, Count 3 gives 0 to 2. An empty list
                 // throws on indexing.
