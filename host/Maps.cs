@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using static Host.Build;
@@ -32,6 +33,14 @@ namespace Host
 
         public static T Map<T>(MAP_T mapType) where T : GroundManager
         {
+            PlayerOnLevelManager player;
+            PlayLevelUIManager ui;
+            SpawnLevelManager spawner;
+            return Map<T>(mapType, out player, out ui, out spawner);
+        }
+
+        static T Map<T>(MAP_T mapType, out PlayerOnLevelManager player, out PlayLevelUIManager ui, out SpawnLevelManager spawner) where T : GroundManager
+        {
             Transform prefabs = Holder();
             GameObject canvas = UI("Canvas", null);
             canvas.AddComponent<Canvas>();
@@ -47,10 +56,10 @@ namespace Host
             Set(gm, "uniqPref", new[] { Buried("Unique", prefabs, false) });
             if (gm is AmberGroundManager) Set(gm, "minesPref", new[] { Buried("Mine", prefabs, true) });
 
-            PlayerOnLevelManager player = Player(mapType, gm);
-            PlayLevelUIManager ui = LevelCanvas(canvas, prefabs, player);
+            player = Player(mapType, gm);
+            ui = LevelCanvas(canvas, prefabs, player);
             Set(player, "levelUI", ui);
-            Spawner(prefabs, enemiesOf[mapType]);
+            spawner = Spawner(prefabs, enemiesOf[mapType]);
 
             foreach (var border in new[] { ("BorderNorth", new Vector3(0, 0, 30), new Vector3(62, 4, 1)), ("BorderSouth", new Vector3(0, 0, -30), new Vector3(62, 4, 1)),
                                            ("BorderEast", new Vector3(30, 0, 0), new Vector3(1, 4, 62)), ("BorderWest", new Vector3(-30, 0, 0), new Vector3(1, 4, 62)) })
@@ -67,6 +76,59 @@ namespace Host
             cam.transform.position = new Vector3(0, 10, -10);
             cam.AddComponent<CameraFollow>().target = player.transform;
             return gm;
+        }
+
+        /// <summary>
+        /// The tutorial: a map of its own with the marker (a trigger over a buried item), the hint
+        /// panel with the step buttons, and an enemy spawner that its attack step switches on.
+        /// </summary>
+        public static void Tutorial()
+        {
+            PlayerOnLevelManager player;
+            PlayLevelUIManager ui;
+            SpawnLevelManager spawner;
+            TutGroundManager tgm = Map<TutGroundManager>(MAP_T.kTUTORIAL, out player, out ui, out spawner);
+            spawner.gameObject.SetActive(false);
+            Set(tgm, "enemySpawner", spawner);
+            Set(tgm, "playerUI", ui);
+            Set(tgm, "mPlayer", player);
+            Set(tgm, "anim", tgm.gameObject.AddComponent<Animator>());
+
+            GameObject marker = Obj("Marker");
+            marker.transform.position = new Vector3(5, 0, 5);
+            marker.AddComponent<BoxCollider>().isTrigger = true;
+            TutMarkerGround tmg = marker.AddComponent<TutMarkerGround>();
+            Set(tmg, "grMng", tgm);
+            GameObject item = Buried("Item", marker.transform, false);
+            Set(tmg, "mItem", item.GetComponent<UniqItem>());
+            marker.SetActive(false);
+            Set(tgm, "groundMarker", tmg);
+
+            Transform canvas = ui.transform;
+            GameObject hints = UI("TutorialPanel", canvas);
+            TutUIManager tum = hints.AddComponent<TutUIManager>();
+            Set(tum, "anim", hints.AddComponent<Animator>());
+            string[] texts = { "text0", "text1", "text2", "text3", "text3a", "text3b", "text4", "text5", "text6", "text7", "text8", "text9", "text10", "text11", "text12", "text13", "text14", "text15", "text16", "text17" };
+            for (int i = 0; i <= 17; i++)
+            {
+                CanvasRenderer panel = Panel("Hint" + i, hints.transform);
+                Set(tum, "panel" + i, panel);
+            }
+            foreach (string t in texts)
+            {
+                string n = t.Substring(4);
+                Transform panel = hints.transform.Find("Hint" + new string(n.Where(char.IsDigit).ToArray()));
+                Set(tum, t, Label("Text" + n, panel));
+            }
+            GameObject steps = UI("Steps", hints.transform);
+            Btn("Start", steps.transform, tgm.OnRunScript, "Start");
+            Btn("Move", steps.transform, tum.OnShowMoveButton, "Move");
+            Btn("Dig", steps.transform, tum.OnShowDigButton, "Dig");
+            Btn("Attack", steps.transform, tum.OnShowAttakButton, "Attack");
+            Btn("Use", steps.transform, tum.OnShowUseButton, "Use");
+            Btn("End", steps.transform, tum.OnShowRestart, "End");
+            Set(tum, "mButtonNext", Btn("Next", steps.transform, tum.OnNext, "Next"));
+            Set(tgm, "tutUIMng", tum);
         }
 
         static readonly Dictionary<MAP_T, ENEMY_T[]> enemiesOf = new Dictionary<MAP_T, ENEMY_T[]>

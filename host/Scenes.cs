@@ -25,7 +25,7 @@ namespace Host
             SceneManager.builders["Egypt"] = () => Maps.Map<GroundManager>(MAP_T.kEGYPT);
             SceneManager.builders["Westland"] = () => Maps.Map<GroundManager>(MAP_T.kWESTLAND);
             SceneManager.builders["Amber"] = () => Maps.Map<AmberGroundManager>(MAP_T.kAMBER);
-            SceneManager.builders["Tutorial"] = () => { };
+            SceneManager.builders["Tutorial"] = Maps.Tutorial;
         }
 
         /// <summary>The game object that lives through every scene, with its subsystems as children.</summary>

@@ -53,7 +53,32 @@ public class PlayerOnLevelManager : MonoBehaviour
         SetMode(CHAR_MODE_T.CHAR_SEARCH);
         updateHud();
         GameInstanceManager.giInstance.GetAudioManager().SetDie(false);
+        psm.OnPlayerChangeInventory += onInventoryChanged;
         StartCoroutine(envTick());
+    }
+
+    void OnDestroy()
+    {
+        psm.OnPlayerChangeInventory -= onInventoryChanged;
+    }
+
+    /// <summary>
+    /// What is kept has changed (the character panel, a use, the tutorial's starter kit): what is
+    /// worn counts from now on.
+    /// </summary>
+    void onInventoryChanged()
+    {
+        updateEquipment();
+        SetMode(mode);
+        updateHud();
+    }
+
+    /// <summary>
+    /// The tutorial's ground manager, on the tutorial map; null elsewhere.
+    /// </summary>
+    TutGroundManager tutorial()
+    {
+        return groundManager as TutGroundManager;
     }
 
     /// <summary>
@@ -218,6 +243,10 @@ public class PlayerOnLevelManager : MonoBehaviour
         levelUI.SetRangeSearchBar(0.0f, 0, false);
         levelUI.SetCanDig(false);
         updateHud();
+        if (tutorial() != null)
+        {
+            tutorial().EventPlayerPickUpItem();
+        }
     }
 
     /// <summary>
@@ -225,10 +254,9 @@ public class PlayerOnLevelManager : MonoBehaviour
     /// </summary>
     public void UseInventory()
     {
-        if (psm.IfCanUseToAplay(INVENTORY_T.INV_BODY_USE, 0, -1))
+        if (psm.IfCanUseToAplay(INVENTORY_T.INV_BODY_USE, 0, -1) && tutorial() != null)
         {
-            updateEquipment();
-            updateHud();
+            tutorial().EventPlayerUseHeal();
         }
     }
 
@@ -299,6 +327,10 @@ public class PlayerOnLevelManager : MonoBehaviour
     public void OnDeadEventFromEnemy(ENEMY_T enemyType)
     {
         kills++;
+        if (tutorial() != null)
+        {
+            tutorial().EventPlayerWin();
+        }
     }
 
     public bool IsDead()
@@ -325,7 +357,7 @@ public class PlayerOnLevelManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Death: the death music, and the level ends.
+    /// Death: the death music, and the level ends; in the tutorial, its script goes on instead.
     /// </summary>
     void onPlayerDead()
     {
@@ -335,6 +367,11 @@ public class PlayerOnLevelManager : MonoBehaviour
         }
         isDead = true;
         GameInstanceManager.giInstance.GetAudioManager().SetDie(true);
+        if (tutorial() != null)
+        {
+            tutorial().EventPlayerDie();
+            return;
+        }
         OnGameOver();
     }
 
@@ -344,9 +381,7 @@ public class PlayerOnLevelManager : MonoBehaviour
     public void OnCloseCharPanel()
     {
         levelUI.transform.Find("PanelChar").gameObject.SetActive(false);
-        updateEquipment();
-        SetMode(mode);
-        updateHud();
+        onInventoryChanged();
     }
 
     public void OnShowExitWindow()

@@ -40,9 +40,10 @@ public class PlayerStateManager : MonoBehaviour
     public event PlayerChangeInventory OnPlayerChangeInventory;
 
     /// <summary>
-    /// The map last chosen in the level select, for the loading screen and the map.
+    /// The map last chosen in the level select, for the loading screen and the map; the first map
+    /// until one is chosen.
     /// </summary>
-    public string LastMapDisc { get; set; }
+    public string LastMapDisc { get; set; } = mapDescs[0];
     public int LastMapIndex { get; set; }
 
     public string PlayerName
@@ -172,6 +173,20 @@ public class PlayerStateManager : MonoBehaviour
         List<SaveInvCell> keep = im.iInvPosibl.Contains(INVENTORY_T.INV_UNIQPARTS) ? saveData.cd.chUniqParts : saveData.cd.chWarehouse;
         keep.Add(new SaveInvCell(iID, 1, im.countForDestroy));
         SaveData();
+    }
+
+    /// <summary>
+    /// A starter-kit item, worn in its body slot; nothing when the player already has it.
+    /// </summary>
+    public void AddStarterItem(ITEM_ID iID)
+    {
+        if (ItemIsPlayerOwner(iID))
+        {
+            return;
+        }
+        ItemModel im = FabricItems.itemInfoFromKey[iID];
+        GetInventoryCells(im.iApplayInvet, -1).Insert(0, new SaveInvCell(iID, 1, im.countForDestroy));
+        ChangedInventory();
     }
 
     /// <summary>

@@ -223,6 +223,7 @@ public class TutGroundManager : GroundManager
 		{
 			playerUI.EnableMoveControl (true);
 		}
+		psm.AddStarterItem (ITEM_ID.ST_MDE_001);
 	}
 	/// <summary>
 	/// Called by name through Invoke, so renaming it means changing the string too.
@@ -239,6 +240,7 @@ public class TutGroundManager : GroundManager
 			playerUI.EnableToggleControl (true);
 			playerUI.EnableAttackControl (true);
 		}
+		psm.AddStarterItem (ITEM_ID.ST_WEA_001);
 		if(enemySpawner != null)
 		{
 			enemySpawner.gameObject.SetActive(true);
@@ -254,6 +256,7 @@ public class TutGroundManager : GroundManager
 		{
 			playerUI.EnableUseControl (true);
 		}
+		psm.AddStarterItem (ITEM_ID.ST_EAT_001);
 	}
 
 }
