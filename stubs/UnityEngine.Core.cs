@@ -27,7 +27,6 @@ namespace UnityEngine
         public override string ToString() { return name; }
 
         public static void Destroy(Object obj) { Engine.Destroy(obj); }
-        public static void Destroy(Object obj, float t) { Engine.Destroy(obj); }
 
         public static void DontDestroyOnLoad(Object target)
         {

@@ -155,4 +155,22 @@ public class BattleTests : World
         Run("wait 1");
         Assert.Equal(1, JsonUtility.FromJson<SaveData>(PlayerPrefs.GetString("save")).cd.chMaps.Single(m => m.mapID == MAP_T.kROME).kills);
     }
+
+    [Fact]
+    public void AShamansAttackFliesToThePlayerAsASwarm()
+    {
+        StartArmed("Westland", "wildwest");
+        GameObject[] prefabs = (GameObject[])typeof(SpawnLevelManager).GetField("enemyPrefs", BindingFlags.NonPublic | BindingFlags.Instance)
+            .GetValue(GameHost.Find("/Spawner").GetComponent<SpawnLevelManager>());
+        GameObject shaman = Object.Instantiate(prefabs.Single(p => p.GetComponent<EnemyMovement>().initEnemyType == ENEMY_T.SHAMAN), new Vector3(4, 0, 0), Quaternion.identity);
+        shaman.GetComponent<EnemyMovement>().SetupSpawnInfo(GameHost.Find("/Spawner").GetComponent<SpawnLevelManager>(), 0, 0);
+        bool swarmSeen = false;
+        for (int i = 0; i < 60 && PlayerHealth() > 0.98f; i++)
+        {
+            Run("wait 0.1");
+            swarmSeen |= Run("show").Contains("/Swarm(Clone)");
+        }
+        Assert.True(swarmSeen);
+        Assert.True(PlayerHealth() <= 0.98f);
+    }
 }
