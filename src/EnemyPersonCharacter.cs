@@ -25,7 +25,7 @@ public class EnemyPersonCharacter : MonoBehaviour
     {
         if (dir.magnitude > 0.0f)
         {
-            transform.rotation = Quaternion.identity;
+            transform.rotation = Quaternion.LookRotation(dir);
         }
     }
 

@@ -91,10 +91,6 @@ public class PlayerStateManager : MonoBehaviour
     /// </summary>
     public void OnPurchaseShop(shopPriceModel md)
     {
-        if (!FabricItems.itemInfoFromKey.ContainsKey(md.iID))
-        {
-            return;
-        }
         if (md.exPurch)
         {
             StoreStandIn.InitiatePurchase(md.iID.ToString(), id => GrantPurchase(md.iID),

@@ -53,6 +53,12 @@ namespace UnityEngine
         public float x, y, z, w;
         public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
         public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
+        /// <summary>The turn about the up axis that faces forward (its height is ignored).</summary>
+        public static Quaternion LookRotation(Vector3 forward)
+        {
+            double yaw = Math.Atan2(forward.x, forward.z) / 2;
+            return new Quaternion(0, (float)Math.Sin(yaw), 0, (float)Math.Cos(yaw));
+        }
     }
 
     public struct Color
