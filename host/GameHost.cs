@@ -158,22 +158,22 @@ namespace Host
             }
         }
 
-        static T Component<T>(string path, out string error) where T : Component
+        /// <summary>The control at path, or null with what a player would meet instead: nothing there, or a control that is off.</summary>
+        static T Usable<T>(string path, out string refusal) where T : Selectable
         {
             GameObject go = Find(path);
-            error = null;
-            if (go == null) { error = "no active object at " + path; return null; }
-            T c = go.GetComponent<T>();
-            if (c == null) error = "no " + typeof(T).Name + " at " + path;
-            return c;
+            T c = go == null ? null : go.GetComponent<T>();
+            refusal = go == null ? "no active object at " + path + "; nothing happens"
+                    : c == null ? "no " + typeof(T).Name + " at " + path + "; nothing happens"
+                    : !c.isActiveAndEnabled || !c.interactable ? path + " is not interactable; nothing happens" : null;
+            return refusal == null ? c : null;
         }
 
         static string Click(string path)
         {
-            string error;
-            Button b = Component<Button>(path, out error);
-            if (b == null) return error + "; nothing happens";
-            if (!b.isActiveAndEnabled || !b.interactable) return path + " is not interactable; nothing happens";
+            string refusal;
+            Button b = Usable<Button>(path, out refusal);
+            if (b == null) return refusal;
             b.onClick.Invoke();
             Frames(Settle);
             return "clicked " + path;
@@ -181,10 +181,9 @@ namespace Host
 
         static string TypeText(string path, string text)
         {
-            string error;
-            InputField f = Component<InputField>(path, out error);
-            if (f == null) return error;
-            if (!f.isActiveAndEnabled || !f.interactable) return path + " is not interactable; nothing happens";
+            string refusal;
+            InputField f = Usable<InputField>(path, out refusal);
+            if (f == null) return refusal;
             f.text = text;
             f.onEndEdit.Invoke(text);
             Frames(Settle);
@@ -193,10 +192,9 @@ namespace Host
 
         static string Slide(string path, float value)
         {
-            string error;
-            Slider s = Component<Slider>(path, out error);
-            if (s == null) return error;
-            if (!s.isActiveAndEnabled || !s.interactable) return path + " is not interactable; nothing happens";
+            string refusal;
+            Slider s = Usable<Slider>(path, out refusal);
+            if (s == null) return refusal;
             s.value = value;
             Frames(Settle);
             return path + " at " + s.value.ToString(CultureInfo.InvariantCulture);

@@ -83,18 +83,23 @@ namespace Host
 
         static PanelItemStats Stats(Transform parent)
         {
-            GameObject go = UI("Stats", parent);
-            PanelItemStats stats = go.AddComponent<PanelItemStats>();
+            PanelItemStats stats = UI("Stats", parent).AddComponent<PanelItemStats>();
+            StatSlots(stats, 8);
+            return stats;
+        }
+
+        /// <summary>A stats panel's icon and value slots (its statIcons and statValues), as children.</summary>
+        static void StatSlots(Component stats, int count)
+        {
             List<Image> icons = new List<Image>();
             List<Text> values = new List<Text>();
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < count; i++)
             {
-                icons.Add(Img("Icon" + i, go.transform));
-                values.Add(Label("Value" + i, go.transform));
+                icons.Add(Img("Icon" + i, stats.transform));
+                values.Add(Label("Value" + i, stats.transform));
             }
             Set(stats, "statIcons", icons);
             Set(stats, "statValues", values);
-            return stats;
         }
 
         static GameObject ShopItemPrefab(Transform parent)
@@ -187,15 +192,7 @@ namespace Host
             string[] names = { "Head", "Neck", "Body", "Legs", "Feet", "Detector", "Weapon", "Use" };
             for (int i = 0; i < slots.Length; i++) Set(inv, slots[i], BodySlot(names[i], pers.transform));
             PanelActorStats stats = UI("ActorStats", pers.transform).AddComponent<PanelActorStats>();
-            List<Image> icons = new List<Image>();
-            List<Text> values = new List<Text>();
-            for (int i = 0; i < 12; i++)
-            {
-                icons.Add(Img("Icon" + i, stats.transform));
-                values.Add(Label("Value" + i, stats.transform));
-            }
-            Set(stats, "statIcons", icons);
-            Set(stats, "statValues", values);
+            StatSlots(stats, 12);
             Set(inv, "infoActorStat", stats);
 
             GameObject store = UI("Warehouse", p);

@@ -113,9 +113,10 @@ public class PlayerStateManager : MonoBehaviour
     void GrantPurchase(ITEM_ID iID)
     {
         ItemModel im = FabricItems.itemInfoFromKey[iID];
-        if (im.iExtSkills.Exists(e => e.mType == EXTSKILL_T.EXT_MCOINS))
+        int coinsSkill = im.iExtSkills.FindIndex(e => e.mType == EXTSKILL_T.EXT_MCOINS);
+        if (coinsSkill >= 0)
         {
-            saveData.cd.chCoins += Mathf.RoundToInt(im.iExtSkills.Find(e => e.mType == EXTSKILL_T.EXT_MCOINS).mVal * 100);
+            saveData.cd.chCoins += Mathf.RoundToInt(im.iExtSkills[coinsSkill].mVal * 100);
         }
         else
         {
