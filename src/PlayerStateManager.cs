@@ -493,12 +493,21 @@ public class PlayerStateManager : MonoBehaviour
         }
         else if (cell.countItems > 0 && toType >= INVENTORY_T.INV_BODY_HEAD && to.Count > 0)
         {
+            // A worn item that may be kept only in its body slot (the starter kit) is dropped.
             ItemModel worn;
-            if (!FabricItems.itemInfoFromKey.TryGetValue(to[0].itemType, out worn) || !worn.iInvPosibl.Contains(fromType) || IsBag(to[0].itemType))
+            if (!FabricItems.itemInfoFromKey.TryGetValue(to[0].itemType, out worn) || IsBag(to[0].itemType)
+                || !worn.iInvPosibl.Contains(fromType) && !worn.iInvPosibl.TrueForAll(t => t == toType))
             {
                 return moved;
             }
-            from[fromIndex] = to[0];
+            if (worn.iInvPosibl.Contains(fromType))
+            {
+                from[fromIndex] = to[0];
+            }
+            else
+            {
+                from.RemoveAt(fromIndex);
+            }
             to[0] = cell;
             moved = true;
         }

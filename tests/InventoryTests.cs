@@ -82,6 +82,25 @@ public class InventoryTests : World
     }
 
     [Fact]
+    public void ABoughtDetectorAndWeaponReplaceTheStarterKit()
+    {
+        SaveChar cd = new SaveChar();
+        cd.chHandS.Add(Cell(ITEM_ID.ST_MDE_001));
+        cd.chHandW.Add(Cell(ITEM_ID.ST_WEA_001));
+        cd.chPoket.Add(Cell(ITEM_ID.S_MDE_002));
+        cd.chPoket.Add(Cell(ITEM_ID.S_WEA_002));
+        OpenPanel(cd);
+        Run("click " + Panel + "/Pocket/Cell0");
+        Run("click " + Panel + "/MoveLRButton");
+        Run("click " + Panel + "/Pocket/Cell0");
+        Run("click " + Panel + "/MoveLRButton");
+        Assert.Equal(ITEM_ID.S_MDE_002, Cells(INVENTORY_T.INV_BODY_HANDDET)[0].itemType);
+        Assert.Equal(ITEM_ID.S_WEA_002, Cells(INVENTORY_T.INV_BODY_HANDWEAP)[0].itemType);
+        Assert.Empty(Cells(INVENTORY_T.INV_POKET));
+        Assert.Contains("text=\"2.3\"", Run("show " + Panel + "/Body/ActorStats/Value4"));
+    }
+
+    [Fact]
     public void AFullPocketSendsTheItemToTheOpenBagAndTheBagMovesUpAndDown()
     {
         SaveChar cd = new SaveChar { chMaxLenPoket = 2 };
