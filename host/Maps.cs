@@ -284,10 +284,16 @@ namespace Host
             return player;
         }
 
+        /// <summary>Alert icons, hidden until the game turns one on.</summary>
         static Image[] Images(Transform parent, params string[] names)
         {
             Image[] images = new Image[names.Length];
-            for (int i = 0; i < names.Length; i++) images[i] = Img(names[i], parent);
+            for (int i = 0; i < names.Length; i++)
+            {
+                images[i] = Img(names[i], parent);
+                images[i].sprite = Resources.Load<Sprite>("Alerts/" + names[i]);
+                images[i].gameObject.SetActive(false);
+            }
             return images;
         }
 

@@ -52,6 +52,7 @@ public class PlayerOnLevelManager : MonoBehaviour
         updateEquipment();
         SetMode(CHAR_MODE_T.CHAR_SEARCH);
         updateHud();
+        levelUI.SetAlertDestroyItem(false);
         GameInstanceManager.giInstance.GetAudioManager().SetDie(false);
         psm.OnPlayerChangeInventory += onInventoryChanged;
         StartCoroutine(envTick());
@@ -135,6 +136,17 @@ public class PlayerOnLevelManager : MonoBehaviour
         return psm.GetInventoryCell(slot, 0, -1, ref cell) ? cell.itemType : ITEM_ID.S_NONE;
     }
 
+    /// <summary>
+    /// Wears the item in a body slot; when it is worn out, the destroy alert shows.
+    /// </summary>
+    void wear(INVENTORY_T slot)
+    {
+        if (psm.WearInventoryItem(slot))
+        {
+            levelUI.SetAlertDestroyItem(true);
+        }
+    }
+
     bool hasDetector()
     {
         return wornItem(INVENTORY_T.INV_BODY_HANDDET) != ITEM_ID.S_NONE;
@@ -210,6 +222,7 @@ public class PlayerOnLevelManager : MonoBehaviour
         UndergroundItem item = nearItem;
         item.RaiseUp();
         nearItem = null;
+        wear(INVENTORY_T.INV_BODY_HANDDET);
         waveManager.Setup();
         BonusItem bonus = item as BonusItem;
         if (bonus != null)
@@ -281,6 +294,7 @@ public class PlayerOnLevelManager : MonoBehaviour
         {
             meshManager.ShowWeaponFx();
             target.OnDemage(psm.actorPlayerState.ActorAttacks(), transform.position);
+            wear(INVENTORY_T.INV_BODY_HANDWEAP);
         }
     }
 
@@ -349,6 +363,10 @@ public class PlayerOnLevelManager : MonoBehaviour
         }
         int decHealth = 0;
         bool dead = psm.actorPlayerState.Demage(att, ref decHealth);
+        for (INVENTORY_T slot = INVENTORY_T.INV_BODY_HEAD; slot <= INVENTORY_T.INV_BODY_FOOT; slot++)
+        {
+            wear(slot);
+        }
         updateHud();
         if (dead)
         {

@@ -320,7 +320,7 @@ public class PlayerStateManager : MonoBehaviour
             if (col.Value.TrueForAll(part => parts.Exists(c => c.itemType == part)))
             {
                 parts.RemoveAll(c => col.Value.Contains(c.itemType));
-                saveData.cd.chWarehouse.Add(new SaveInvCell(col.Key, 1, 1));
+                saveData.cd.chWarehouse.Add(new SaveInvCell(col.Key, 1, FabricItems.itemInfoFromKey[col.Key].countForDestroy));
                 SaveData();
             }
         }
@@ -524,6 +524,29 @@ public class PlayerStateManager : MonoBehaviour
             ChangedInventory();
         }
         return moved;
+    }
+
+    /// <summary>
+    /// Wears the item in a body slot by its catalogue step, when it is one that wears; true when
+    /// its life is gone and it has left the slot.
+    /// </summary>
+    public bool WearInventoryItem(INVENTORY_T slot)
+    {
+        List<SaveInvCell> cells = GetInventoryCells(slot, -1);
+        ItemModel im;
+        if (cells.Count == 0 || !FabricItems.itemInfoFromKey.TryGetValue(cells[0].itemType, out im) || !im.destroyed)
+        {
+            return false;
+        }
+        cells[0].itemLifeCount -= im.destroyStep;
+        if (cells[0].itemLifeCount > 0)
+        {
+            SaveData();
+            return false;
+        }
+        cells.RemoveAt(0);
+        ChangedInventory();
+        return true;
     }
 
     /// <summary>

@@ -79,6 +79,28 @@ public class BattleTests : World
     }
 
     [Fact]
+    public void StrikesWearTheWeaponOutWhichRaisesTheAlertAndHitsWearWhatIsWorn()
+    {
+        SaveChar cd = new SaveChar();
+        cd.chHandW.Add(new SaveInvCell(ITEM_ID.ST_WEA_001, 1, 1));
+        cd.chHead.Add(new SaveInvCell(ITEM_ID.S_HEA_001, 1, 100));
+        Save(cd);
+        StartMap("Rome", "rome", 3);
+        Assert.DoesNotContain("AlertDestroy", Run("show /Canvas/PanelLeft"));
+        Run("click /Canvas/PanelInputUI/ModeButton");
+        Player.transform.position = new Vector3(12, 0, 12);
+        Run("hold Fire1");
+        for (int i = 0; i < 20 && Psm.GetInventoryCells(INVENTORY_T.INV_BODY_HANDWEAP, -1).Count > 0; i++) Run("wait 0.5");
+        Run("release Fire1");
+        for (int i = 0; i < 30 && Psm.GetInventoryCells(INVENTORY_T.INV_BODY_HEAD, -1)[0].itemLifeCount == 100; i++) Run("wait 0.5");
+        Assert.Contains("AlertDestroy", Run("show /Canvas/PanelLeft"));
+        Assert.DoesNotContain("Weapon8", Run("show /Player/Body"));
+        SaveChar saved = JsonUtility.FromJson<SaveData>(PlayerPrefs.GetString("save")).cd;
+        Assert.Empty(saved.chHandW);
+        Assert.True(saved.chHead[0].itemLifeCount < 100);
+    }
+
+    [Fact]
     public void ThePlayersDeathPlaysTheDeathMusicCountsItAndEndsTheLevel()
     {
         StartArmed("Rome", "rome");

@@ -11,7 +11,7 @@ public class MapTests : World
     static SaveChar WithDetector()
     {
         SaveChar cd = new SaveChar { chName = "Digger" };
-        cd.chHandS.Add(Cell(ITEM_ID.S_MDE_001));
+        cd.chHandS.Add(new SaveInvCell(ITEM_ID.S_MDE_001, 1, 100));
         return cd;
     }
 
@@ -48,6 +48,7 @@ public class MapTests : World
         Assert.Contains("/Canvas/PanelCentr/Search/Range fill=", Run("show /Canvas/PanelCentr"));
         Run("click /Canvas/PanelInputUI/DigButton");
         Assert.True(item.isUp);
+        Assert.Equal(99, Psm.GetInventoryCells(INVENTORY_T.INV_BODY_HANDDET, -1)[0].itemLifeCount);
         Assert.Contains("text=\"1/49\"", Run("show /Canvas/PanelLeft/Found"));
         int cost = FabricBonus.bonusInfoFromKey[item.bonusID].bCost;
         Assert.Contains("text=\"" + cost + "\"", Run("show /Canvas/PanelLeft/Coins"));

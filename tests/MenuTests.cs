@@ -137,6 +137,7 @@ public class MenuTests : World
         StartIn("LevelSelect");
         Assert.True(Psm.ItemIsPlayerOwner(ITEM_ID.SU_NECK_700));
         Assert.Empty(Psm.GetInventoryCells(INVENTORY_T.INV_UNIQPARTS, -1));
+        Assert.Equal(FabricItems.itemInfoFromKey[ITEM_ID.SU_NECK_700].countForDestroy, Psm.GetInventoryCells(INVENTORY_T.INV_WAREHOUSE, -1)[0].itemLifeCount);
     }
 
     [Fact]
