@@ -58,6 +58,7 @@ namespace Host
             pool.prefabShopGroup = ShopGroupPrefab(poolObj.transform);
             pool.prefabShopItem = ShopItemPrefab(poolObj.transform);
             pool.prefCellWareh = WarehouseCellPrefab(poolObj.transform);
+            pool.prefabBonusUIItem = PrizePrefab(poolObj.transform);
             Engine.EndLoad();
         }
 
@@ -67,6 +68,19 @@ namespace Host
             GameObject go = UI(name, parent);
             go.SetActive(false);
             button = go.AddComponent<Button>();
+            return go;
+        }
+
+        static GameObject PrizePrefab(Transform parent)
+        {
+            GameObject go = UI("Prize", parent);
+            go.SetActive(false);
+            buttonPrize bp = go.AddComponent<buttonPrize>();
+            bp.rt = (RectTransform)go.transform;
+            bp.nameLabel = Label("Name", go.transform);
+            bp.memoLabel = Label("Memo", go.transform);
+            bp.iconImage = Img("Icon", go.transform);
+            bp.countText = Label("Count", go.transform);
             return go;
         }
 
@@ -353,13 +367,7 @@ namespace Host
             Btn("PrizeButton", c, lsm.OnLiderboardShow, "Prizes");
             CanvasRenderer prize = Panel("PrizePanel", c, false);
             Btn("CloseButton", prize.transform, lsm.OnLiderboardHide, "Close");
-            GameObject entry = UI("Prize", prize.transform);
-            buttonPrize bp = entry.AddComponent<buttonPrize>();
-            bp.rt = (RectTransform)entry.transform;
-            bp.nameLabel = Label("Name", entry.transform);
-            bp.memoLabel = Label("Memo", entry.transform);
-            bp.iconImage = Img("Icon", entry.transform);
-            bp.countText = Label("Count", entry.transform);
+            Set(lsm, "contentPanelPrize", UI("Items", prize.transform).transform);
             Set(lsm, "mPanelPrize", prize);
 
             GameObject banner = UI("PurchaseBanner", c);

@@ -21,6 +21,8 @@ public class LevelSelectManager : MonoBehaviour
 	[SerializeField]
 	CanvasRenderer		mPanelPrize = null;
 	[SerializeField]
+	Transform			contentPanelPrize = null;
+	[SerializeField]
 	CanvasRenderer      mPanelSetup = null;
 
 	[SerializeField]
@@ -283,6 +285,18 @@ public class LevelSelectManager : MonoBehaviour
 	public void OnLiderboardShow()
 	{
         mPanelPrize.gameObject.SetActive(true);
+        // Entries of an earlier opening go back to the pool first, then one entry a found bonus.
+        SimpleObjectPool pool = gm.GetObjectPool();
+        while (contentPanelPrize.childCount > 0)
+        {
+            pool.ReturnObjectBonus(contentPanelPrize.GetChild(0).gameObject);
+        }
+        foreach (SaveBonus sb in psm.PlayerBonus)
+        {
+            GameObject newPrize = pool.GetObjectBonus();
+            newPrize.transform.SetParent(contentPanelPrize);
+            newPrize.GetComponent<buttonPrize>().Setup(sb);
+        }
 	}
 	public void OnLiderboardHide()
 	{

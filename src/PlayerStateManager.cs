@@ -130,6 +130,14 @@ public class PlayerStateManager : MonoBehaviour
     }
 
     /// <summary>
+    /// The bonuses found on the maps, in the order first found, for the prize list.
+    /// </summary>
+    public List<SaveBonus> PlayerBonus
+    {
+        get { return saveData.cd.chBonus; }
+    }
+
+    /// <summary>
     /// Counts a bonus found on a map, for the prize list.
     /// </summary>
     public void AddBonusItem(BONUS_ID bID)

@@ -141,12 +141,33 @@ public class MenuTests : World
     }
 
     [Fact]
-    public void PanelsOpenAndCloseAndAPrizeShowsItsCount()
+    public void ThePrizesPanelListsTheBonusesFoundOnTheMapsEachTimeItOpens()
+    {
+        StartMap("Rome", "rome", 3);
+        GroundManager ground = Host.GameHost.Find("/Ground").GetComponent<GroundManager>();
+        BONUS_ID b = BONUS_ID.kNONE;
+        ITEM_ID total = ITEM_ID.S_NONE;
+        for (int i = 0; !Psm.PlayerBonus.Exists(sb => sb.bonusCount == 2); i++) ground.registryFreePickUpItemForIndex(i, ref b, ref total);
+        Host.GameHost.Find("/Player").GetComponent<PlayerOnLevelManager>().OnGameOver();
+        Run("wait 1");
+        Run("click " + Ls + "/PrizeButton");
+        Run("click " + Ls + "/PrizePanel/CloseButton");
+        Run("click " + Ls + "/PrizeButton");
+        string prizes = Run("show " + Ls + "/PrizePanel/Items");
+        Assert.Contains("Prize(Clone)#1/Name text=\"Trash\"", prizes);
+        Assert.Contains("Prize(Clone)#3/Name text=\"Spearhead\"", prizes);
+        Assert.Contains("Prize(Clone)#3/Count text=\"x 2\"", prizes);
+        Assert.Contains("Prize(Clone)#4/Icon sprite=BonusIcons/ROMEBracet", prizes);
+        Assert.DoesNotContain("#4/Count", prizes);
+        Assert.DoesNotContain("#5", prizes);
+    }
+
+    [Fact]
+    public void PanelsOpenAndCloseAndNoPrizeIsListedBeforeAnyIsFound()
     {
         StartIn("LevelSelect");
         Run("click " + Ls + "/PrizeButton");
-        Host.GameHost.Find(Ls + "/PrizePanel/Prize").GetComponent<buttonPrize>().Setup(new SaveBonus(BONUS_ID.B_ROM1, 3));
-        Assert.Contains("text=\"x 3\"", Run("show " + Ls + "/PrizePanel/Prize/Count"));
+        Assert.DoesNotContain("Prize(Clone)", Run("show " + Ls + "/PrizePanel"));
         Run("click " + Ls + "/PrizePanel/CloseButton");
         Assert.DoesNotContain("PrizePanel", Run("show " + Ls));
         Run("click " + Ls + "/ShopButton");
