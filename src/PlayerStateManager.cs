@@ -503,8 +503,7 @@ public class PlayerStateManager : MonoBehaviour
         {
             // A worn item that may be kept only in its body slot (the starter kit) is dropped.
             ItemModel worn;
-            if (!FabricItems.itemInfoFromKey.TryGetValue(to[0].itemType, out worn) || IsBag(to[0].itemType)
-                || !worn.iInvPosibl.Contains(fromType) && !worn.iInvPosibl.TrueForAll(t => t == toType))
+            if (!FabricItems.itemInfoFromKey.TryGetValue(to[0].itemType, out worn) || IsBag(to[0].itemType))
             {
                 return moved;
             }
@@ -512,9 +511,13 @@ public class PlayerStateManager : MonoBehaviour
             {
                 from[fromIndex] = to[0];
             }
-            else
+            else if (worn.iInvPosibl.TrueForAll(t => t == toType))
             {
                 from.RemoveAt(fromIndex);
+            }
+            else
+            {
+                return moved;
             }
             to[0] = cell;
             moved = true;
