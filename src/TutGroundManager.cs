@@ -136,7 +136,7 @@ public class TutGroundManager : GroundManager
 		playerUI.EnableUseControl (false);
 
 		// Each SetWave is followed by a loop that polls once per frame until waveIndex passes that
-		// wave's number.
+		// wave's number; the last wave, 6, waits only until it is reached.
 		tutUIMng.SetWave (1);
 
 		// 1) move mark
@@ -186,7 +186,7 @@ public class TutGroundManager : GroundManager
 			}
 			tutUIMng.SetWave (6);
 			// 6) use heal or de
-			while(waveIndex <= 6) 
+			while(waveIndex < 6) 
 			{
 				Debug.LogWarning(" wave 6 ");
 				yield return null;
@@ -221,7 +221,7 @@ public class TutGroundManager : GroundManager
 	{
 		if(playerUI != null)
 		{
-			playerUI.EnableMoveControl (true);
+			playerUI.EnableDigControl (true);
 		}
 		psm.AddStarterItem (ITEM_ID.ST_MDE_001);
 	}
