@@ -462,6 +462,7 @@ public class ActorState
 					mAttReload = attData.aReload;
 			}
 		}
+		mDefAttDist = mAttDist; mDefAttReload = mAttReload;
 		
 		def.Clear(); defDef.Clear();
 		if(defIn != null)
