@@ -250,6 +250,6 @@ public class ActorMeshManager : MonoBehaviour {
 
     void updateMesh( bool fromLocalLoopRing=false)
     {
-        updateMeshFromIDs( loopHead[indexH] >= 0 ? loopHead[indexB] : ITEM_ID.S_NONE, loopBody[indexB], loopLegs[indexL], loopFoot[indexF],  loopWeap[indexW] >= 0 ? loopWeap[indexW] : ITEM_ID.S_NONE ,loopMetDet[indexM] >= 0 ? loopMetDet[indexM] : ITEM_ID.S_NONE ,ITEM_ID.S_NONE);
+        updateMeshFromIDs( indexH >= 0 ? loopHead[indexH] : ITEM_ID.S_NONE, loopBody[indexB], loopLegs[indexL], loopFoot[indexF],  indexM >= 0 ? loopMetDet[indexM] : ITEM_ID.S_NONE ,indexW >= 0 ? loopWeap[indexW] : ITEM_ID.S_NONE ,ITEM_ID.S_NONE);
     }
 }
