@@ -41,6 +41,7 @@ public class EnemyAgrManager : MonoBehaviour
     {
         if(other.tag == "PlayerRoot" && agrTarget == other.gameObject) 
         {
+            spCollider.radius = defAgrDist;
             enemyRoot.AgrSet(false);
         }
     }
