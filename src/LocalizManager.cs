@@ -2126,7 +2126,7 @@ public class LocalizManager
                     {
                         ("As the ancient world fell, all treasures were taken to the cities of medieval Europe. \nSolve the secrets of the Templars, find the legendary Grail!"),
                         ("Als die antike Welt fiel, wurden alle Reichtümer in die Städte des mittelalterlichen Europas ausgeführt. \nLöse die Geheimnisse der Templer auf, finde den legendären Gral!"),
-                        ("Quand le monde antique est tombé, tous les trésors ont été pris aux villes de l'Europe médiévale. \nRésolvez les secrets des Templiers, trouvez le légendaire Graal! Español"),
+                        ("Quand le monde antique est tombé, tous les trésors ont été pris aux villes de l'Europe médiévale. \nRésolvez les secrets des Templiers, trouvez le légendaire Graal!"),
                         ("Cuando el mundo antiguo cayó, todos los tesoros fueron llevados a las ciudades de la Europa medieval. \n¡Resuelve los secretos de los Templarios, encuentra el legendario Grial!"),
                         ("Коли занепав античний світ, всі багатства вивезли в міста середньовічної Європи. \nРозгадай таємниці тамплієрів, знайди легендарний Грааль!"),
                         ("Когда пал античный мир, все богатства вывезли в города средневековой Европы. \nРазгадай секреты тамплиеров, найди легендарный Грааль!"),

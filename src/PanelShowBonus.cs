@@ -51,9 +51,9 @@ public class PanelShowBonus : MonoBehaviour
             }
             else if (deltaTime < 0.5f)
             {
-                nameLabel.color = Color.Lerp(Color.clear, Color.white, deltaTime);
-                iconImage.color = Color.Lerp(Color.clear, Color.white, deltaTime);
-                backImage.color = Color.Lerp(Color.clear, bg, deltaTime);
+                nameLabel.color = Color.Lerp(Color.clear, Color.white, deltaTime / 0.5f);
+                iconImage.color = Color.Lerp(Color.clear, Color.white, deltaTime / 0.5f);
+                backImage.color = Color.Lerp(Color.clear, bg, deltaTime / 0.5f);
             }
             
         }
