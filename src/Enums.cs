@@ -1,7 +1,7 @@
 /// <summary>
-/// Item ids. The first names are the catalogue's (FabricItems), numbered 0 to 93 in order; the
-/// numbers 94 to 98 are the coin packs the catalogue keys by number. The shop, the rewards and the
-/// inventory name the same items by their S_/ST_/SB_ names, which stand here as aliases of the
+/// Item ids. The first names are the catalogue's (FabricItems), numbered 0 to 93 in order; 94 to
+/// 98 are the reward coin packs, which have only their SB_ names. The shop, the rewards and the
+/// inventory name the other items by their S_/ST_ names, which stand here as aliases of the
 /// catalogue's.
 /// </summary>
 public enum ITEM_ID

@@ -39,44 +39,41 @@ public class FabricItems
 	/// </summary>
 	protected static Dictionary<ITEM_ID, ItemModel> InitItemArray()
 	{
-		// Holds the built dictionary until it is returned.
-		Dictionary<ITEM_ID, ItemModel> result;
 		// The collection initializer calls Add for each entry, so a key that repeats throws
 		// ArgumentException. Through the static constructor, that failure makes the whole class
-		// unusable. Every new ITEM_ID added here must be unique, including the cast numeric keys
-		// at the top. A named enum member whose underlying value equals one of those numbers
-		// collides in the same way.
-		Dictionary<ITEM_ID, ItemModel> items = new Dictionary<ITEM_ID, ItemModel>()
+		// unusable. Every new ITEM_ID added here must be unique; an alias such as S_MDE_001 has
+		// the value of the name it stands for (DT_2101) and collides with it in the same way.
+		return new Dictionary<ITEM_ID, ItemModel>()
 		{
-			{ (ITEM_ID)94, new ItemModel((ITEM_ID)94, "coins pack_t25", string.Empty, "coinspack01", 1, new List<ExtSkillData>()
+			{ ITEM_ID.SB_GOLD_025, new ItemModel(ITEM_ID.SB_GOLD_025, "coins pack_t25", string.Empty, "coinspack01", 1, new List<ExtSkillData>()
 			{
 				new ExtSkillData(EXTSKILL_T.EXT_MCOINS, 0.25f)
 			}, new List<AttackData>(), new List<DefendData>(), new List<INVENTORY_T>()
 			{
 				INVENTORY_T.INV_NONE
 			}, INVENTORY_T.INV_NONE, false, 1, 1) },
-			{ (ITEM_ID)95, new ItemModel((ITEM_ID)95, "coins pack_t40", string.Empty, "coinspack01", 1, new List<ExtSkillData>()
+			{ ITEM_ID.SB_GOLD_040, new ItemModel(ITEM_ID.SB_GOLD_040, "coins pack_t40", string.Empty, "coinspack01", 1, new List<ExtSkillData>()
 			{
 				new ExtSkillData(EXTSKILL_T.EXT_MCOINS, 0.4f)
 			}, new List<AttackData>(), new List<DefendData>(), new List<INVENTORY_T>()
 			{
 				INVENTORY_T.INV_NONE
 			}, INVENTORY_T.INV_NONE, false, 1, 1) },
-			{ (ITEM_ID)96, new ItemModel((ITEM_ID)96, "coins pack_t30", string.Empty, "coinspack01", 1, new List<ExtSkillData>()
+			{ ITEM_ID.SB_GOLD_030, new ItemModel(ITEM_ID.SB_GOLD_030, "coins pack_t30", string.Empty, "coinspack01", 1, new List<ExtSkillData>()
 			{
 				new ExtSkillData(EXTSKILL_T.EXT_MCOINS, 0.3f)
 			}, new List<AttackData>(), new List<DefendData>(), new List<INVENTORY_T>()
 			{
 				INVENTORY_T.INV_NONE
 			}, INVENTORY_T.INV_NONE, false, 1, 1) },
-			{ (ITEM_ID)97, new ItemModel((ITEM_ID)97, "coins pack_t50", string.Empty, "coinspack01", 1, new List<ExtSkillData>()
+			{ ITEM_ID.SB_GOLD_050, new ItemModel(ITEM_ID.SB_GOLD_050, "coins pack_t50", string.Empty, "coinspack01", 1, new List<ExtSkillData>()
 			{
 				new ExtSkillData(EXTSKILL_T.EXT_MCOINS, 0.5f)
 			}, new List<AttackData>(), new List<DefendData>(), new List<INVENTORY_T>()
 			{
 				INVENTORY_T.INV_NONE
 			}, INVENTORY_T.INV_NONE, false, 1, 1) },
-			{ (ITEM_ID)98, new ItemModel((ITEM_ID)98, "coins pack_t100", string.Empty, "coinspack01", 1, new List<ExtSkillData>()
+			{ ITEM_ID.SB_GOLD_100, new ItemModel(ITEM_ID.SB_GOLD_100, "coins pack_t100", string.Empty, "coinspack01", 1, new List<ExtSkillData>()
 			{
 				new ExtSkillData(EXTSKILL_T.EXT_MCOINS, 1f)
 			}, new List<AttackData>(), new List<DefendData>(), new List<INVENTORY_T>()
@@ -1137,9 +1134,6 @@ public class FabricItems
 				INVENTORY_T.INV_NONE
 			}, INVENTORY_T.INV_NONE, false, 1, 1) }
 		};
-		// Returns the same instance that was built above.
-		result = items;
-		return result;
 	}
 
 	/// <summary>
@@ -1155,20 +1149,20 @@ public class FabricItems
 		// to P5. Each part appears in exactly one map's spawn list below, one part per map across
 		// the five maps. A full set therefore needs finds on all five maps. A part added here also
 		// needs its own catalogue entry and a spawn entry, or it can never be obtained.
-		Dictionary<ITEM_ID, List<ITEM_ID>> parts = new Dictionary<ITEM_ID, List<ITEM_ID>>()
+		// The table is a public static field: every caller shares this one dictionary and its
+		// lists, so a change made anywhere is visible everywhere.
+		collections = new Dictionary<ITEM_ID, List<ITEM_ID>>()
 		{
 			{ ITEM_ID.SU_NECK_700, new List<ITEM_ID>() { ITEM_ID.SU_NECK_700P1, ITEM_ID.SU_NECK_700P2, ITEM_ID.SU_NECK_700P3, ITEM_ID.SU_NECK_700P4, ITEM_ID.SU_NECK_700P5 } }
 		};
-		// Holds the built table in a public static field. Every caller shares this one dictionary
-		// and its lists, so a change made anywhere is visible everywhere.
-		FabricItems.collections = parts;
 		// Lists the rare items per map, each with its chance and an accompanying ITEM_ID list. In
 		// every part spawn that list holds the finished SU_NECK_700 together with that same part.
 		// Standalone amulets such as SU_NECK_701 list only themselves. The chances shown are 0.5
 		// for the medieval part, 0.25 for the Rome and Egypt parts, 0.1 for the Westland and Amber
 		// parts, and 0.05 for each standalone amulet. A map with no key here has no entry, so
 		// readers must handle a missing map key.
-		Dictionary<MAP_T, List<UniqItemSpanwModel>> uniqItems = new Dictionary<MAP_T, List<UniqItemSpanwModel>>()
+		// Shared by every caller in the same way as collections.
+		mapsUniqItemsType = new Dictionary<MAP_T, List<UniqItemSpanwModel>>()
 		{
 			{ MAP_T.kMEDIEVAL, new List<UniqItemSpanwModel>() { new UniqItemSpanwModel(ITEM_ID.SU_NECK_700P1, 0.5f, new List<ITEM_ID>() { ITEM_ID.SU_NECK_700, ITEM_ID.SU_NECK_700P1 }) } },
 			{ MAP_T.kROME, new List<UniqItemSpanwModel>() { new UniqItemSpanwModel(ITEM_ID.SU_NECK_700P2, 0.25f, new List<ITEM_ID>() { ITEM_ID.SU_NECK_700, ITEM_ID.SU_NECK_700P2 }), new UniqItemSpanwModel(ITEM_ID.SU_NECK_701, 0.05f, new List<ITEM_ID>() { ITEM_ID.SU_NECK_701 }) } },
@@ -1176,12 +1170,9 @@ public class FabricItems
 			{ MAP_T.kWESTLAND, new List<UniqItemSpanwModel>() { new UniqItemSpanwModel(ITEM_ID.SU_NECK_700P4, 0.1f, new List<ITEM_ID>() { ITEM_ID.SU_NECK_700, ITEM_ID.SU_NECK_700P4 }), new UniqItemSpanwModel(ITEM_ID.SU_NECK_703, 0.05f, new List<ITEM_ID>() { ITEM_ID.SU_NECK_703 }) } },
 			{ MAP_T.kAMBER, new List<UniqItemSpanwModel>() { new UniqItemSpanwModel(ITEM_ID.SU_NECK_700P5, 0.1f, new List<ITEM_ID>() { ITEM_ID.SU_NECK_700, ITEM_ID.SU_NECK_700P5 }) } }
 		};
-		// Holds the built table in a public static field that every caller shares, in the same way
-		// as collections.
-		FabricItems.mapsUniqItemsType = uniqItems;
 		// Assigned last, so itemInfoFromKey stays null until both tables above are built. Nothing
 		// in this constructor reads it, so the order only matters if a line added above starts
 		// looking items up.
-		FabricItems.itemInfoFromKey = FabricItems.InitItemArray();
+		itemInfoFromKey = InitItemArray();
 	}
 }
