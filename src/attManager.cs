@@ -39,7 +39,7 @@ public class attManager : MonoBehaviour {
 				// happens here. Without a SwarmFx component, the spawned object is destroyed.
 				if(prefFx!=null)
 				{
-					GameObject go = MonoBehaviour.Instantiate(prefFx,targetForBorn.transform.position, Quaternion.identity) as GameObject;
+					GameObject go = MonoBehaviour.Instantiate(prefFx,targetForBorn.transform.position, Quaternion.identity);
 					SwarmFx fx = go.GetComponent<SwarmFx>();
 					if(fx!=null)
 					{

@@ -66,7 +66,7 @@ public class buttonInvPers : MonoBehaviour
                     progressImage.gameObject.SetActive(true);
                     // Fill is remaining life over the destroy limit, for example 30 / 120 = 0.25;
                     // a zero limit would divide by zero.
-                    progressImage.fillAmount = ((float)d.itemLifeCount / (float)mData.countForDestroy);
+                    progressImage.fillAmount = ((float)d.itemLifeCount / mData.countForDestroy);
 
                 }
                 else

@@ -96,7 +96,7 @@ public class buttonPoketItem : MonoBehaviour
                     progressBackImage.gameObject.SetActive(true);
                     progressImage.gameObject.SetActive(true);
                     // Wear fill as a fraction of life; for example 45 / 90 = 0.5.
-                    progressImage.fillAmount = ((float)d.itemLifeCount / (float)mData.countForDestroy);
+                    progressImage.fillAmount = ((float)d.itemLifeCount / mData.countForDestroy);
 
                 }
                 else

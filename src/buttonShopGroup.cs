@@ -41,7 +41,7 @@ public class buttonShopGroup : MonoBehaviour
 
 
         // Scale is reset to 1 after the button is placed under a layout parent.
-        base.GetComponent<RectTransform>().localScale = Vector3.one;
+        GetComponent<RectTransform>().localScale = Vector3.one;
 
     }
 

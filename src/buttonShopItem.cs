@@ -69,7 +69,7 @@ public class buttonShopItem : MonoBehaviour
         shopMng = mng;
 
 
-        base.GetComponent<RectTransform>().localScale = Vector3.one;
+        GetComponent<RectTransform>().localScale = Vector3.one;
 
     }
 
