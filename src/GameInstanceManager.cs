@@ -116,18 +116,18 @@ public class GameInstanceManager : MonoBehaviour {
         }
     }
 
-    public int xxx;
-    float dx=0;
+    public int gameSeconds;
+    float secondPart=0;
     public Vector2 cellSize;
     void Update()
     {
         // Counts whole seconds of scaled time, carrying the remainder so no time is lost; a 1.3 s
         // frame adds one and keeps 0.3.
-        dx += Time.deltaTime;
-        if (dx >= 1.0f)
+        secondPart += Time.deltaTime;
+        if (secondPart >= 1.0f)
         {
-            dx -= 1.0f;
-            xxx++;
+            secondPart -= 1.0f;
+            gameSeconds++;
         }
     }
 

@@ -49,9 +49,6 @@ public class SetupManager : MonoBehaviour
     public void OnNameChange()
     {
 
-        string s = nameField.text;
-
-       
         // The new name is not stored here; it is stored in OnEndEditName. This only marks that a
         // rebuild is needed on close.
         needReinit = true;
