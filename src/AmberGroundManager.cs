@@ -18,7 +18,7 @@ public class AmberGroundManager : GroundManager
 		
 		// The spawn loop reads 7x7 = 49 entries; a shorter list throws an index error in
 		// localStart.
-		if (minesListIds.Count != 49) {
+		if (minesListIds.Count != RowCount * CellCount) {
 			Debug.LogError ("Error bonus count");
 		}
 	}

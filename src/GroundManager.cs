@@ -76,7 +76,7 @@ public class GroundManager : MonoBehaviour
 		bonusListIds = FabricBonus.GetShufleBonusForMap (mapType);
 
 		// The grid reads exactly RowCount * CellCount = 49 ids; fewer throw in localStart.
-		if (bonusListIds.Count != 49) {
+		if (bonusListIds.Count != RowCount * CellCount) {
 			Debug.LogError ("Error bonus count");
 		}
 	}
@@ -157,9 +157,9 @@ public class GroundManager : MonoBehaviour
 
 				if (canSpawn) {
 					ITEM_ID iID = item.iID;
-					// Upper bound is exclusive, so cells 0 to 6 match the 7x7 grid.
-					int rX = Random.Range (0, 7);
-					int rZ = Random.Range (0, 7);
+					// Upper bound is exclusive, so the cell is always one of the grid's.
+					int rX = Random.Range (0, RowCount);
+					int rZ = Random.Range (0, CellCount);
 					float x = Random.Range (0.0f, cellSize.x);
 					float z = Random.Range (0.0f, cellSize.z);
 					var v3 = new Vector3 (x + rX * cellSize.x, 0.0f, z + rZ * cellSize.z) + BonusStartPoint;
